@@ -185,7 +185,7 @@ namespace DRAVOLIX
             double vMinh = 0; g.DrawString("Structure Name: " + STRUCTURE.Text, myFontT(12), brBlack, PrtTxtXa, (PrtTxtYa + PrtTxtSp));
             PrtTxtSp += PrtTxtSi;
             //PARTS PORTION
-            Parts.Clear(); Holes.Clear();
+            Holes.Clear();
             // The parts table starts 170 units below the page top, with a 375-wide description
             // column.
             int FMD_FontSize = 9; float FMD_LabelW = 375; float FMD_LabelH = 18; float FMD_LabelL = 0; float FMD_LabelT = 0;
@@ -197,8 +197,15 @@ namespace DRAVOLIX
             MeasuredString = "Height (ft)"; MeasureText(g, myFontB(FMD_FontSize));
             g.DrawString(MeasuredString, myFontB(FMD_FontSize), brBlack, FMD_LabelX3 - StringWidth, FMD_LabelT + FMD_LabelL);
             DrawGrid(g, FMD_LabelX2, FMD_LabelT + FMD_LabelL, FMD_LabelX3 - FMD_LabelX2); 
-            FMD_LabelL += FMD_LabelH;
-            DrawGrid(g, FMD_LabelX2, FMD_LabelT + FMD_LabelL, FMD_LabelX3 - FMD_LabelX2);
+            // One row per part of the assembled stack, in stack order, with its height in feet.
+            foreach (FMD_Part P in Parts)
+            {
+                FMD_LabelL += FMD_LabelH;
+                DrawGrid(g, FMD_LabelX2, FMD_LabelT + FMD_LabelL, FMD_LabelX3 - FMD_LabelX2);
+                g.DrawString(P.P_DESC, myFontT(FMD_FontSize), brBlack, FMD_LabelX2, FMD_LabelT + FMD_LabelL);
+                MeasuredString = (P.P_HEIGHT / 12).ToString("0.00") + "'"; MeasureText(g, myFontT(FMD_FontSize));
+                g.DrawString(MeasuredString, myFontT(FMD_FontSize), brBlack, FMD_LabelX3 - StringWidth, FMD_LabelT + FMD_LabelL);
+            }
             //HOLES PORTION
             float FMD_LabelH_H = 18;
             float FMD_LabelL_H = 0;

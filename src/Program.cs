@@ -8,6 +8,7 @@ namespace DRAVOLIX {
             // Must run before any window is created, and keeps GDI+ text rendering off for all
             // controls.
             Application.SetCompatibleTextRenderingDefault(false);
+            new Welcome_Form().ShowDialog();
             Application.Run(new GARLAVIO_Form());
         }
     }

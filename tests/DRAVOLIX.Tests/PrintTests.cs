@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRAVOLIX.Tests
+{
+    public class PrintTests
+    {
+        /// <summary>Enters two holes, calculates, chooses the diameter's row and stacks the given parts.</summary>
+        internal static GARLAVIO_Form Assembled(string diameter, params string[] stack)
+        {
+            var f = Drive.NewForm();
+            Drive.Hole(f, 1, "RCP", "24", "0", "10");
+            Drive.Hole(f, 2, "PVC", "12", "120", "30");
+            Drive.Click(f, "btnCALCULATE");
+            var grid = Drive.Get<DataGridView>(f, "assemblyGrid");
+            var row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "Ø" + diameter);
+            grid.CurrentCell = row.Cells[0];
+            Drive.Call(f, "dgv1_CellContentClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+            for (int i = 0; i < stack.Length; i++)
+                Drive.Get<ComboBox>(f, "assembleCombo" + i).SelectedItem = stack[i];
+            return f;
+        }
+
+        [Fact]
+        public void PrintWritesTheSheetWithNamesPartsAndHolesToThePdfPrinter()
+        {
+            var f = Assembled("48", "Base 4'", "Riser 3'", "Flat Top");
+            Drive.Get<TextBox>(f, "CUSTOMER").Text = "Acme Builders";
+            Drive.Get<TextBox>(f, "JOB").Text = "North Main";
+            Drive.Get<TextBox>(f, "STRUCTURE").Text = "MH-7";
+            Drive.Get<ComboBox>(f, "ChosenPrinter").SelectedItem = "PDF";
+            var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(folder);
+            var before = Directory.GetFiles(folder, "*.pdf");
+
+            Drive.Click(f, "btnPRINT");
+            f.Close();
+
+            string pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++)
+            {
+                Thread.Sleep(500);
+                pdf = Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault();
+            }
+            Assert.NotNull(pdf);
+            Thread.Sleep(1000);
+            var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            foreach (var s in new[] { "Customer: Acme Builders", "Job Name: North Main", "Structure Name: MH-7", "Invert 1", "Invert 2", "Base 4'", "4.00'", "Riser 3'", "3.00'", "Flat Top", "0.67'" })
+                Assert.Contains(s, text);
+        }
+    }
+}
