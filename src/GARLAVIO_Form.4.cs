@@ -16,8 +16,8 @@ namespace DRAVOLIX
                 goto END;
             }
             
-            // This is set for the rest of the calculation while the input rows are rewritten, and
-            // cleared at END.
+            // This is set while the input rows are checked and blanked, and cleared again before
+            // they are refilled, so each refilled row gets its own pipe type's list and inputs.
             SuppressEvents1 = true;
 
             ErrorFound = false;
@@ -69,6 +69,7 @@ namespace DRAVOLIX
             ADD_ROW(8, PIPETYPE8, idCombo8, DEGREE8, ELEVATION8, HOLESIZE8, SHOLESIZE8);
             
             int HOLENUM = 0;
+            SuppressEvents1 = false;
 
             // Sorting by angle, then elevation, then hole size puts the openings in order around
             // the wall. Ties on angle are broken by the lower elevation first, then the smaller
@@ -106,6 +107,9 @@ namespace DRAVOLIX
 
                 HOLENUM += 1;
             }
+            // The refilled rows took the focus; it goes back to the button so that leaving a hole
+            // input does not hide the grid shown below.
+            btnCALCULATE.Focus();
         
             // The table is rebuilt from the sorted screen rows with SuppressEvents2 set, so the
             // inputs are kept. HOLENUM now matches each hole's sorted position, which the column

@@ -363,7 +363,7 @@ namespace DRAVOLIX
             // Parts is rebuilt from the combos in stack order, stopping at the first combo that is
             // None or empty.
             Parts.Clear(); ComboBox C = new ComboBox(); bool ReducerCounter = false;
-            for (int n = 1; n <= 7; n++)
+            for (int n = 1; n <= 8; n++)
             {
                 switch (n)
                 {

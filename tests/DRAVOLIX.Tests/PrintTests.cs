@@ -29,23 +29,22 @@ namespace DRAVOLIX.Tests
         [Fact]
         public void PrintWritesTheSheetWithNamesPartsAndHolesToThePdfPrinter()
         {
-            var f = Assembled("48", "Base 4'", "Riser 3'", "Flat Top");
+            using var f = Assembled("48", "Base 4'", "Riser 3'", "Flat Top");
             Drive.Get<TextBox>(f, "CUSTOMER").Text = "Acme Builders";
             Drive.Get<TextBox>(f, "JOB").Text = "North Main";
             Drive.Get<TextBox>(f, "STRUCTURE").Text = "MH-7";
             Drive.Get<ComboBox>(f, "ChosenPrinter").SelectedItem = "PDF";
             var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Directory.CreateDirectory(folder);
-            var before = Directory.GetFiles(folder, "*.pdf");
+            var start = DateTime.UtcNow.AddSeconds(-1);
 
             Drive.Click(f, "btnPRINT");
-            f.Close();
 
             string pdf = null;
             for (int i = 0; i < 60 && pdf == null; i++)
             {
                 Thread.Sleep(500);
-                pdf = Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault();
+                pdf = Directory.GetFiles(folder, "*.pdf").FirstOrDefault(file => File.GetLastWriteTimeUtc(file) > start);
             }
             Assert.NotNull(pdf);
             Thread.Sleep(1000);

@@ -15,11 +15,12 @@ namespace DRAVOLIX.Tests
             string welcomeTitle = null, mainTitle = null, hole1 = null;
             bool mainOpenWithWelcome = false;
             List<string> printers = null;
+            var earlier = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 var welcome = Application.OpenForms.OfType<Welcome_Form>().FirstOrDefault();
-                var main = Application.OpenForms.OfType<GARLAVIO_Form>().FirstOrDefault();
+                var main = Application.OpenForms.OfType<GARLAVIO_Form>().Except(earlier).FirstOrDefault();
                 if (welcome != null)
                 {
                     mainOpenWithWelcome |= main != null;
