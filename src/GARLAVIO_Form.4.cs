@@ -504,6 +504,8 @@ namespace DRAVOLIX
                 
                 if (rbInches.Checked)
                 {
+                    // An error left from an earlier check must not stop this one.
+                    ErrorFound = false;
                     CHECK_ROW(1, PIPETYPE1, idCombo1, DEGREE1, ELEVATION1, HOLESIZE1, SHOLESIZE1);
                     if (ErrorFound)
                         goto END;

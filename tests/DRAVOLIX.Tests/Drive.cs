@@ -63,6 +63,18 @@ namespace DRAVOLIX.Tests
             return texts;
         }
 
+        /// <summary>Calculates, presses the select button of the diameter's row and picks the stack's parts in the Assemble boxes.</summary>
+        public static void Choose(GARLAVIO_Form f, string diameter, params string[] stack)
+        {
+            Click(f, "btnCALCULATE");
+            var grid = Get<DataGridView>(f, "assemblyGrid");
+            var row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "Ø" + diameter);
+            grid.CurrentCell = row.Cells[0];
+            Call(f, "dgv1_CellContentClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+            for (int i = 0; i < stack.Length; i++)
+                Get<ComboBox>(f, "assembleCombo" + i).SelectedItem = stack[i];
+        }
+
         public static string Cell(DataGridView grid, int row, int col) => grid.Rows[row].Cells[col].Value.ToString();
     }
 }

@@ -10,19 +10,13 @@ namespace DRAVOLIX.Tests
 {
     public class PrintTests
     {
-        /// <summary>Enters two holes, calculates, chooses the diameter's row and stacks the given parts.</summary>
+        /// <summary>Enters two holes, then calculates, chooses the diameter and stacks the given parts.</summary>
         internal static GARLAVIO_Form Assembled(string diameter, params string[] stack)
         {
             var f = Drive.NewForm();
             Drive.Hole(f, 1, "RCP", "24", "0", "10");
             Drive.Hole(f, 2, "PVC", "12", "120", "30");
-            Drive.Click(f, "btnCALCULATE");
-            var grid = Drive.Get<DataGridView>(f, "assemblyGrid");
-            var row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "Ø" + diameter);
-            grid.CurrentCell = row.Cells[0];
-            Drive.Call(f, "dgv1_CellContentClick", grid, new DataGridViewCellEventArgs(0, row.Index));
-            for (int i = 0; i < stack.Length; i++)
-                Drive.Get<ComboBox>(f, "assembleCombo" + i).SelectedItem = stack[i];
+            Drive.Choose(f, diameter, stack);
             return f;
         }
 
