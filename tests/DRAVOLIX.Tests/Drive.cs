@@ -16,8 +16,6 @@ namespace DRAVOLIX.Tests
 
         public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BF).GetValue(o);
 
-        public static void Set(object o, string name, object value) => o.GetType().GetField(name, BF).SetValue(o, value);
-
         public static object Call(object o, string name, params object[] args)
         {
             try { return o.GetType().GetMethod(name, BF).Invoke(o, args); }
