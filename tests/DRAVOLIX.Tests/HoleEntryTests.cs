@@ -66,15 +66,22 @@ namespace DRAVOLIX.Tests
 
     public class ElevationUnitTests
     {
+        /// <summary>Holes at 18" and 7", then the switch to Feet.</summary>
+        static GARLAVIO_Form TwoHolesInFeet()
+        {
+            var f = Drive.NewForm();
+            Drive.Hole(f, 1, "RCP", "24", "0", "18");
+            Drive.Hole(f, 2, "PVC", "12", "90", "7");
+            Drive.Get<RadioButton>(f, "rbFeet").Checked = true;
+            return f;
+        }
+
         static string[] Elevations(GARLAVIO_Form f) => new[] { Drive.Get<TextBox>(f, "ELEVATION1").Text, Drive.Get<TextBox>(f, "ELEVATION2").Text };
 
         [Fact]
         public void FeetDivideByTwelveAndInchesComeBackAboveTheLowestHole()
         {
-            using var f = Drive.NewForm();
-            Drive.Hole(f, 1, "RCP", "24", "0", "18");
-            Drive.Hole(f, 2, "PVC", "12", "90", "7");
-            Drive.Get<RadioButton>(f, "rbFeet").Checked = true;
+            using var f = TwoHolesInFeet();
             Assert.Equal(new[] { "1.5", "0.583" }, Elevations(f));
             Drive.Get<RadioButton>(f, "rbInches").Checked = true;
             Assert.Equal(new[] { "11", "0" }, Elevations(f));
@@ -83,10 +90,7 @@ namespace DRAVOLIX.Tests
         [Fact]
         public void ARowThatFailsTheCheckStopsTheSwitchToInches()
         {
-            using var f = Drive.NewForm();
-            Drive.Hole(f, 1, "RCP", "24", "0", "18");
-            Drive.Hole(f, 2, "PVC", "12", "90", "7");
-            Drive.Get<RadioButton>(f, "rbFeet").Checked = true;
+            using var f = TwoHolesInFeet();
             Drive.Get<TextBox>(f, "DEGREE2").Text = "400";
             var messages = Drive.Answering(() => Drive.Get<RadioButton>(f, "rbInches").Checked = true);
             Assert.Contains("Degree for hole 2 is invalid", messages.Single());
