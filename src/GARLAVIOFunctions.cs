@@ -46,6 +46,7 @@ namespace DRAVOLIX
                                 else
                                 {
                                     GlobalSettings.oval.RemoveAt(i);
+                                    i--;
                                 }
                             }
                         }

@@ -353,9 +353,9 @@ namespace DRAVOLIX
                     // as invalid.
                     if (double.Parse(HOLESIZE.Text) > 0)
                     {
-                        if (HOLESIZE.Text != SHOLESIZE1.Text)
+                        if (HOLESIZE.Text != SHOLESIZE.Text)
                         {
-                            if (double.Parse(HOLESIZE.Text) - (int)double.Parse(HOLESIZE.Text) >= 4)
+                            if (double.Parse(HOLESIZE.Text) >= 4)
                             {
                                 bool FOUND = false;
 
@@ -414,18 +414,17 @@ namespace DRAVOLIX
             ID.Text = "";
             ELEVATION.Text = "";
             HOLESIZE.Text = "";
-            SHOLESIZE1.Text = "";
+            SHOLESIZE.Text = "";
         }
 
         /// <summary>
-        /// Copies table row HOLENUM - 1 into the given input controls, using the same column order
-        /// that ADD_ROW writes.
+        /// Copies the table row of hole HOLENUM into the given input controls, using the same
+        /// column order that ADD_ROW writes.
         /// </summary>
         void POPULATE_ROW(int HOLENUM, ComboBox PIPETYPE, ComboBox ID, TextBox DEGREE, TextBox ELEVATION, TextBox HOLESIZE, TextBox SHOLESIZE)
         {
-            // The row is looked up by position, HOLENUM - 1. This needs hole N to sit at table row
-            // N - 1, which holds when every filled hole comes before any "No Hole" row.
-            DataRow ROW = dtPIPEROWS.Rows[HOLENUM - 1];
+            // The row is looked up by its hole number, so a "No Hole" row before it shifts nothing.
+            DataRow ROW = dtPIPEROWS.Select("HOLENUM = " + HOLENUM)[0];
 
             PIPETYPE.Text = ROW[1].ToString();
             ID.Text = ROW[2].ToString();

@@ -108,7 +108,8 @@ namespace DRAVOLIX
             Graphics g = CreateGraphics();
             g.Clear(Color.FromArgb(152, 15, 7));
             g.FillRectangle(Brushes.Black, 511, 69, 495, 547);
-            g.DrawRectangle(new Pen(Brushes.White, 1), 511, 69, 495, 547);
+            g.DrawRectangle(Pens.White, 511, 69, 495, 547);
+            g.Dispose();
         }
         private void Clear_S(ComboBox S) { S.Items.Clear(); S.Visible = false; }
         private void dgv1_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -257,7 +258,7 @@ namespace DRAVOLIX
                 g.DrawString("  " + MeasuredString, myFontT(FMD_FontSize), brBlack, FMD_LabelX3_H2, FMD_LabelT_H + FMD_LabelL_H);
             }
             //PLUS THE COLORS + THE LAYOUTS
-            Dimensions_Populate(double.Parse(selectedDmh), 1);
+            Dimensions_Populate(double.Parse(myDMH_Choice), 1);
             Dimensions_Populate(48, 2);
             Draw_Layout(g);
             // Returns to screen mode so the next OnPaint uses screen colors and origins.
@@ -316,8 +317,9 @@ namespace DRAVOLIX
                 Load_FMD_Parts();
                 return;
             }
-            // Once any combo holds a reducer, later part lists are filtered at diameter 48.
+            // While any combo holds a reducer, later part lists are filtered at diameter 48.
             if (assembleCombo1.Text.Contains("Reducer")||assembleCombo2.Text.Contains("Reducer")||assembleCombo3.Text.Contains("Reducer")||assembleCombo4.Text.Contains("Reducer")||assembleCombo5.Text.Contains("Reducer")||assembleCombo6.Text.Contains("Reducer")) { selectedDmh = "48"; }
+            else { selectedDmh = myDMH_Choice; }
             // This is not part of the else-if chain, so a base always gets the full list for the
             // next combo.
             if (C.Text.Contains("Base")) { LOAD_S(NEXT_COMBOBOX); }
@@ -399,7 +401,7 @@ namespace DRAVOLIX
             for (int i = 0; i < Parts.Count; i++)
             {
                 MH += ((FMD_Part)Parts[i]).P_HEIGHT;
-                if (((FMD_Part)Parts[i]).P_PARTTYPE == "RED") { ReducerFound = true; break; }
+                if (((FMD_Part)Parts[i]).P_PARTTYPE == "RED") { ReducerFound = true; vHReducer = MH; break; }
             }
             if (!ReducerFound) { MH = 0; }
             foreach (DataRow DRH in dtHOLES.Rows)
@@ -469,6 +471,7 @@ namespace DRAVOLIX
             Graphics g = CreateGraphics();
             // Paints at once through a CreateGraphics surface instead of waiting for a repaint.
             OnPaint(new PaintEventArgs(g, new Rectangle()));
+            g.Dispose();
         }
         private void ViewElevation_Click(object sender, EventArgs e)
         {
@@ -478,6 +481,7 @@ namespace DRAVOLIX
             ViewButtonColors();
             Graphics g = CreateGraphics();
             OnPaint(new PaintEventArgs(g, new Rectangle()));
+            g.Dispose();
         }
         private void ViewAngles_Click(object sender, EventArgs e)
         {
@@ -487,6 +491,7 @@ namespace DRAVOLIX
             ViewButtonColors();
             Graphics g = CreateGraphics();
             OnPaint(new PaintEventArgs(g, new Rectangle()));
+            g.Dispose();
         }
         private void ViewButtonColors()
         {
@@ -519,7 +524,7 @@ namespace DRAVOLIX
                 case DrawType.Screen:
                     g.Clear(Color.FromArgb(152, 15, 7));
                     g.FillRectangle(Brushes.Black, 511, 69, 495, 547);
-                    g.DrawRectangle(new Pen(Brushes.White, 1), 511, 69, 495, 547);
+                    g.DrawRectangle(Pens.White, 511, 69, 495, 547);
                     // With no diameter chosen, only the empty panel is drawn.
                     if(!assembleCombo0.Visible)
                     { return; }
@@ -573,10 +578,10 @@ namespace DRAVOLIX
                     brForeColorCasting = brForeColorCasting_Print;
                     pForeColorBoot = pForeColorBoot_Print;
                     frRatio_Locked = false; AboveBelow = 1;
-                    // The printout always draws both inside sections, the top view and the
-                    // elevation view.
-                    Draw_Inside(g);
-                    AboveBelow = 2; Draw_Inside(g);
+                    // The printout always draws both inside sections, each with its own diameter's
+                    // dimensions, then the top view and the elevation view.
+                    Dimensions_Populate(double.Parse(myDMH_Choice), AboveBelow); Draw_Inside(g);
+                    AboveBelow = 2; Dimensions_Populate(48, AboveBelow); Draw_Inside(g);
                     Draw_Plan(g); Draw_Elevation(g);
                     AboveBelow = 1; //RESET THIS TO DEFAULT AFTER PRINTING
                     break;
@@ -607,7 +612,7 @@ namespace DRAVOLIX
                 if (e.Button == MouseButtons.Left)
                 {
                     Graphics g = this.CreateGraphics();
-                    g.DrawLine(new Pen(Brushes.LightGreen), ps, pe);
+                    g.DrawLine(Pens.LightGreen, ps, pe); g.Dispose();
                     MouseMeasureDist = 0;
                 }
             }

@@ -194,7 +194,7 @@ namespace DRAVOLIX
                         g.ResetClip();
                         // This clip rectangle is 360 circumferences wide, so in practice it only
                         // limits the height.
-                        g.Clip = new System.Drawing.Region(new System.Drawing.RectangleF(originX - 5, originY - frHeight * frRatio, frRISER_DMH * (float)piValue * 360 + 5, frHeight * frRatio));
+                        g.SetClip(new System.Drawing.RectangleF(originX - 5, originY - frHeight * frRatio - (AboveBelow == 2 ? Height_Reducer * frRatio : 0), frRISER_DMH * (float)piValue * 360 + 5, frHeight * frRatio));
                         // Now do your drawing
 
 
@@ -219,7 +219,7 @@ namespace DRAVOLIX
                             g.ResetClip();
                             // Any other degree is clipped to exactly one circumference, so a label
                             // hanging past either edge is cut off.
-                            g.Clip = new System.Drawing.Region(new System.Drawing.RectangleF(originX, originY - frHeight * frRatio, frRISER_DMH * (float)piValue, frHeight * frRatio));
+                            g.SetClip(new System.Drawing.RectangleF(originX, originY - frHeight * frRatio - (AboveBelow == 2 ? Height_Reducer * frRatio : 0), frRISER_DMH * (float)piValue, frHeight * frRatio));
 
                             g.FillRectangle(brBackColor, originX + (frRISER_DMH * (float)piValue / 360 * frDEGREE) - StringWidth / 2, originY - frELEVATION - frHOLESIZE / 2 - StringHeight / 2, StringWidth, StringHeight);
                             g.DrawString(MeasuredString, myFontT(8), brForeColor, originX + (frRISER_DMH * (float)piValue / 360 * frDEGREE) - StringWidth / 2, originY - frELEVATION - frHOLESIZE / 2 - StringHeight / 2);
@@ -232,9 +232,9 @@ namespace DRAVOLIX
                         // The ellipse clip is the strip for the current pass, shifted up by
                         // Height_Reducer for Above.
                         if (AboveBelow == 1)
-                            g.Clip = new System.Drawing.Region(new System.Drawing.RectangleF(originX, originY - frHeight * frRatio, frRISER_DMH * (float)piValue, frHeight * frRatio));
+                            g.SetClip(new System.Drawing.RectangleF(originX, originY - frHeight * frRatio, frRISER_DMH * (float)piValue, frHeight * frRatio));
                         else
-                            g.Clip = new System.Drawing.Region(new System.Drawing.RectangleF(originX, originY - frHeight * frRatio - Height_Reducer * frRatio, frRISER_DMH * (float)piValue, frHeight * frRatio));
+                            g.SetClip(new System.Drawing.RectangleF(originX, originY - frHeight * frRatio - Height_Reducer * frRatio, frRISER_DMH * (float)piValue, frHeight * frRatio));
 
 
                         g.DrawEllipse(pForeColor, originX + (frRISER_DMH * (float)piValue / 360 * frDEGREE) - frLENGTH / 2, originY - frHOLESIZE - frELEVATION, frLENGTH, frHOLESIZE);

@@ -45,6 +45,9 @@ namespace DRAVOLIX.Tests
             Assert.Equal(new[] { "None" }, Items(f, 5));
             Assert.False(Box(f, 5).Visible);
             Assert.Equal(new[] { "Base 5.5'", "Riser 2'", "Reducer", "RDSQ", "Pedestal Top" }, Stack(f));
+
+            Box(f, 2).SelectedItem = "Riser 3'";
+            Assert.Equal(Items(f, 1), Items(f, 3));
         }
 
         [Fact]

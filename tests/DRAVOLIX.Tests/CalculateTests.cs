@@ -35,8 +35,9 @@ namespace DRAVOLIX.Tests
         {
             using var f = Drive.NewForm();
             Drive.Hole(f, 1, "RCP", "54", "0", "0");
-            Drive.Hole(f, 2, "PVC", "12", "90", "30");
-            Drive.Click(f, "btnCALCULATE");
+            // Both suggested sizes, 72 and 34, have no core bit; each row is held to its own.
+            Drive.Hole(f, 2, "RCP", "24", "90", "30");
+            Assert.Empty(Drive.Answering(() => Drive.Click(f, "btnCALCULATE")));
             var grid = Drive.Get<DataGridView>(f, "assemblyGrid");
             Assert.Equal(new[] { "Ø84", "Ø96", "Ø120", "Ø144" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
         }
@@ -63,6 +64,7 @@ namespace DRAVOLIX.Tests
         [InlineData(2, "12", "90", "-1", null, "Elevation for hole 2 is invalid")]
         [InlineData(2, "12", "90", "", null, "Elevation for hole 2 is invalid")]
         [InlineData(2, "12", "90", "10", "0", "Hole Size for hole 2 is invalid")]
+        [InlineData(2, "12", "90", "10", "10", "Hole Size for hole 2 is invalid")]
         public void EachFailedRowCheckStopsWithItsMessageAndLeavesTheRowsAsEntered(int row, string id, string degree, string elevation, string holeSize, string message)
         {
             using var f = Drive.NewForm();

@@ -48,5 +48,16 @@ namespace DRAVOLIX.Tests
             foreach (var s in new[] { "Customer: Acme Builders", "Job Name: North Main", "Structure Name: MH-7", "Invert 1", "Invert 2", "Base 4'", "4.00'", "Riser 3'", "3.00'", "Flat Top", "0.67'" })
                 Assert.Contains(s, text);
         }
+
+        [Fact]
+        public void ThePrintedInsideViewBelowTheReducerIsScaledToTheChosenDiameter()
+        {
+            using var f = Assembled("60", "Base 5.5'", "Reducer", "Riser 2'");
+            using (var bmp = new System.Drawing.Bitmap(850, 1100))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+                Drive.Call(f, "GeneratePrt_Full", g);
+            // The print scale fits the unrolled wall of the chosen diameter into 30 * pi units: 30 / 60 * pi.
+            Assert.Equal(Math.PI / 2, Drive.Get<float>(f, "mRatio"), 3);
+        }
     }
 }

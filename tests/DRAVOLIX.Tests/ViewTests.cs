@@ -131,6 +131,7 @@ namespace DRAVOLIX.Tests
             ((System.Collections.ArrayList)typeof(GARLAVIO_Form).Assembly.GetType("DRAVOLIX.GlobalSettings").GetField("oval").GetValue(null)).Clear();
 
             Assert.Equal("", resolve("add", new object[] { "A", "B", 5 }));
+            resolve("add", new object[] { "A", "B", 6 });
             Assert.Equal("5", resolve("get", new object[] { "A", "B" }));
             Assert.Equal("", resolve("get", new object[] { "A", "C" }));
             resolve("remove", new object[] { "A", "B" });
