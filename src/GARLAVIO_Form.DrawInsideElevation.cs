@@ -31,7 +31,7 @@ namespace DRAVOLIX
                     // Both candidate scales fit the unrolled wall into a fixed box: 240 units for
                     // the height below, 44 units for the circumference (diameter times pi). The
                     // screen allows more width than the printer, which uses 30.
-                    frRatio2 = 44 / (float)pipeDiameterCode * (float)piValue;
+                    frRatio2 = 44 / (float)runDiameter * (float)piValue;
 
                     MeasuredString = "EXPANDED INSIDE ELEVATION VIEW";
                     MeasureText(g, myFontT(9));
@@ -48,7 +48,7 @@ namespace DRAVOLIX
                     originX = Prt_Left + Prt_Width / 2 + 15;
 
                     frRatio1 = 240 / Height_Below;
-                    frRatio2 = 30 / (float)pipeDiameterCode * (float)piValue;
+                    frRatio2 = 30 / (float)runDiameter * (float)piValue;
 
                     MeasuredString = "EXPANDED INSIDE ELEVATION VIEW";
                     MeasureText(g, myFontT(9));
@@ -68,7 +68,7 @@ namespace DRAVOLIX
                 {
                     frRatio_Locked = true;
                     // The smaller of the two ratios wins, so the wall fits both limits. For
-                    // example, a height of 120 gives 240/120 = 2. A code of 48 on screen gives
+                    // example, a height of 120 gives 240/120 = 2. A diameter of 48 on screen gives
                     // 44/48*3.1416 ≈ 2.88. frRatio is then 2.
                     if (frRatio1 > frRatio2)
                         frRatio = frRatio2;
@@ -93,7 +93,7 @@ namespace DRAVOLIX
                     // A degree maps to x as circumference/360 * degree * frRatio. The label is
                     // centred on that point and drawn 5 units below the base line. Labels are
                     // drawn only on the Below pass.
-                    g.DrawString(MeasuredString + DegreeChar, myFontT(8), brDegree, originX + ((float)pipeDiameterCode * (float)piValue / 360 * i) * frRatio - StringWidth / 2, originY + 5);
+                    g.DrawString(MeasuredString + DegreeChar, myFontT(8), brDegree, originX + ((float)runDiameter * (float)piValue / 360 * i) * frRatio - StringWidth / 2, originY + 5);
                 }
 
                 // The 0 and 360 lines fall on the left and right edges of the strip, which the
@@ -102,13 +102,13 @@ namespace DRAVOLIX
                 {
                     if (AboveBelow == 1)
                     {
-                        g.DrawLine(pDegree, originX + ((float)pipeDiameterCode * (float)piValue / 360 * i) * frRatio, originY - Height_Below * frRatio, originX + ((float)pipeDiameterCode * (float)piValue / 360 * i) * frRatio, originY);
+                        g.DrawLine(pDegree, originX + ((float)runDiameter * (float)piValue / 360 * i) * frRatio, originY - Height_Below * frRatio, originX + ((float)runDiameter * (float)piValue / 360 * i) * frRatio, originY);
                     }
                     else //Draw Above
                     {
                         // The Above strip sits over the Below strip, offset upward by
                         // Height_Reducer. Its degree lines run from there up through Height_Above.
-                        g.DrawLine(pDegree, originX + ((float)pipeDiameterCode * (float)piValue / 360 * i) * frRatio, originY - Height_Reducer * frRatio, originX + ((float)pipeDiameterCode * (float)piValue / 360 * i) * frRatio, originY - (Height_Reducer + Height_Above) * frRatio);
+                        g.DrawLine(pDegree, originX + ((float)runDiameter * (float)piValue / 360 * i) * frRatio, originY - Height_Reducer * frRatio, originX + ((float)runDiameter * (float)piValue / 360 * i) * frRatio, originY - (Height_Reducer + Height_Above) * frRatio);
                     }
                 }
             }
@@ -133,9 +133,9 @@ namespace DRAVOLIX
                 if ((AboveBelow == 1) && (((FMD_Part)Parts[i]).Position_Type == "Below"))
                 {
                     frHeight = frHeight + (float)((FMD_Part)Parts[i]).P_HEIGHT;
-                    g.DrawRectangle(pForeColor, originX, originY - frHeight * frRatio, frRatio * (float)pipeDiameterCode * (float)piValue, frHeight * frRatio);
-                    // Each joint line is drawn referenceLipHeight below that section's top edge.
-                    g.DrawLine(pForeColorLip, originX, originY - frHeight * frRatio + (float)referenceLipHeight * frRatio, originX + frRatio * (float)pipeDiameterCode * (float)piValue, originY - frHeight * frRatio + (float)referenceLipHeight * frRatio);
+                    g.DrawRectangle(pForeColor, originX, originY - frHeight * frRatio, frRatio * (float)runDiameter * (float)piValue, frHeight * frRatio);
+                    // Each joint line is drawn runLipHeight below that section's top edge.
+                    g.DrawLine(pForeColorLip, originX, originY - frHeight * frRatio + (float)runLipHeight * frRatio, originX + frRatio * (float)runDiameter * (float)piValue, originY - frHeight * frRatio + (float)runLipHeight * frRatio);
 
                 }
                 else if ((AboveBelow == 2) && (((FMD_Part)Parts[i]).Position_Type == "Above"))
@@ -143,8 +143,8 @@ namespace DRAVOLIX
                     frHeight = frHeight + (float)((FMD_Part)Parts[i]).P_HEIGHT;
                     // Above sections are lifted by Height_Reducer so they stack over the Below
                     // strip. frHeight restarts at zero, so it counts only Above sections.
-                    g.DrawRectangle(pForeColor, originX, originY - frHeight * frRatio - Height_Reducer * frRatio, frRatio * (float)pipeDiameterCode * (float)piValue, frHeight * frRatio);
-                    g.DrawLine(pForeColorLip, originX, originY - frHeight * frRatio + (float)referenceLipHeight * frRatio - Height_Reducer * frRatio, originX + frRatio * (float)pipeDiameterCode * (float)piValue, originY - frHeight * frRatio + (float)referenceLipHeight * frRatio - Height_Reducer * frRatio);
+                    g.DrawRectangle(pForeColor, originX, originY - frHeight * frRatio - Height_Reducer * frRatio, frRatio * (float)runDiameter * (float)piValue, frHeight * frRatio);
+                    g.DrawLine(pForeColorLip, originX, originY - frHeight * frRatio + (float)runLipHeight * frRatio - Height_Reducer * frRatio, originX + frRatio * (float)runDiameter * (float)piValue, originY - frHeight * frRatio + (float)runLipHeight * frRatio - Height_Reducer * frRatio);
 
                 }
 
@@ -180,7 +180,7 @@ namespace DRAVOLIX
                         else
                             frELEVATION = float.Parse(rDATA["ELEVATION"].ToString()) * frRatio - Height_Below * frRatio;
 
-                        float frRISER_DMH = ((float)pipeDiameterCode) * frRatio;
+                        float frRISER_DMH = ((float)runDiameter) * frRatio;
 
                         // This is the arc length of a chord the size of the hole on a circle of
                         // the riser's diameter: 2*asin(h/D)*(D/2). For example, h=24 and D=48 give
@@ -335,30 +335,30 @@ namespace DRAVOLIX
             // The lip offset is the flat step from the outer face to where the jaw starts. It is
             // the wall minus half the extra lip width, minus the jaw width.
             scaledLipOffset1 = myRatio(wallThickness1 - ((lipDiameter1 - diameter1) / 2) - lipJawWidth1);
-            frWall1 = myRatio(wallThickness1);
-            frBase1 = myRatio(Base1);
-            frTopTH1 = myRatio(TopTH1);
+            scaledWall1 = myRatio(wallThickness1);
+            scaledBase1 = myRatio(Base1);
+            scaledTopTH1 = myRatio(TopTH1);
             scaledLipJawWidth1 = myRatio(lipJawWidth1);
 
 
-            // The frame* values describe the section now being stacked on. They start as the lower
-            // set, and Draw_Elevation_Reducer switches them to the upper set.
-            frameDiameter = scaledDiameter1;
-            frameLipDiameter = scaledLipDiameter1;
-            frameLipHeight = scaledLipHeight1;
-            frameLipOffset = scaledLipOffset1;
-            frWall = frWall1;
-            frBase = frBase1;
-            frTopTH = frTopTH1;
-            frameLipJawWidth = scaledLipJawWidth1;
+            // The scaled* values without a set number describe the section now being stacked on.
+            // They start as the lower set, and Draw_Elevation_Reducer switches them to the upper set.
+            scaledDiameter = scaledDiameter1;
+            scaledLipDiameter = scaledLipDiameter1;
+            scaledLipHeight = scaledLipHeight1;
+            scaledLipOffset = scaledLipOffset1;
+            scaledWall = scaledWall1;
+            scaledBase = scaledBase1;
+            scaledTopTH = scaledTopTH1;
+            scaledLipJawWidth = scaledLipJawWidth1;
 
             scaledDiameter2 = myRatio(diameter2);
             scaledLipDiameter2 = myRatio(lipDiameter2);
             scaledLipHeight2 = myRatio(lipHeight2);
             scaledLipOffset2 = myRatio(wallThickness2 - ((lipDiameter2 - diameter2) / 2) - lipJawWidth2);
-            frWall2 = myRatio(wallThickness2);
-            frBase2 = myRatio(Base2);
-            frTopTH2 = myRatio(TopTH2);
+            scaledWall2 = myRatio(wallThickness2);
+            scaledBase2 = myRatio(Base2);
+            scaledTopTH2 = myRatio(TopTH2);
             scaledLipJawWidth2 = myRatio(lipJawWidth2);
 
 
@@ -378,7 +378,7 @@ namespace DRAVOLIX
                 originX = Prt_Left;
                 // The printer baseline is shifted down by the scaled base so the base slab's foot
                 // lines up with the page.
-                originY = Prt_Height + frBase;
+                originY = Prt_Height + scaledBase;
 
                 MeasuredString = "Elevation View";
                 MeasureText(g, myFontT(9));
@@ -439,49 +439,49 @@ namespace DRAVOLIX
         {
 
             // The base outline runs up the outer wall, across the male lip at the top, and down
-            // the far side. frBase1 is the solid floor below the inside bottom line.
-            g.DrawLine(pForeColor, originX, originY, originX, originY - frHeight - frBase1 + scaledLipHeight1);
-            g.DrawLine(pForeColor, originX, originY - frHeight - frBase1 + scaledLipHeight1, originX + scaledLipOffset1, originY - frHeight - frBase1 + scaledLipHeight1);
-            g.DrawLine(pForeColor, originX + scaledLipOffset1, originY - frHeight - frBase1 + scaledLipHeight1, originX + scaledLipOffset1 + scaledLipJawWidth1, originY - frHeight - frBase1);
-            g.DrawLine(pForeColor, originX + scaledLipOffset1 + scaledLipJawWidth1, originY - frHeight - frBase1, originX + scaledLipOffset1 + scaledLipJawWidth1 + scaledLipDiameter1, originY - frHeight - frBase1);
-            g.DrawLine(pForeColor, originX + scaledLipOffset1 + scaledLipJawWidth1 + scaledLipDiameter1, originY - frHeight - frBase1, originX + frWall1 * 2 + scaledDiameter1 - scaledLipOffset1, originY + scaledLipHeight1 - frHeight - frBase1);
-            g.DrawLine(pForeColor, originX + frWall1 * 2 + scaledDiameter1 - scaledLipOffset1, originY + scaledLipHeight1 - frHeight - frBase1, originX + frWall1 * 2 + scaledDiameter1, originY + scaledLipHeight1 - frHeight - frBase1);
-            g.DrawLine(pForeColor, originX + frWall1 * 2 + scaledDiameter1, originY + scaledLipHeight1 - frHeight - frBase1, originX + frWall1 * 2 + scaledDiameter1, originY);
-            g.DrawLine(pForeColor, originX + frWall1 * 2 + scaledDiameter1, originY, originX, originY);
+            // the far side. scaledBase1 is the solid floor below the inside bottom line.
+            g.DrawLine(pForeColor, originX, originY, originX, originY - frHeight - scaledBase1 + scaledLipHeight1);
+            g.DrawLine(pForeColor, originX, originY - frHeight - scaledBase1 + scaledLipHeight1, originX + scaledLipOffset1, originY - frHeight - scaledBase1 + scaledLipHeight1);
+            g.DrawLine(pForeColor, originX + scaledLipOffset1, originY - frHeight - scaledBase1 + scaledLipHeight1, originX + scaledLipOffset1 + scaledLipJawWidth1, originY - frHeight - scaledBase1);
+            g.DrawLine(pForeColor, originX + scaledLipOffset1 + scaledLipJawWidth1, originY - frHeight - scaledBase1, originX + scaledLipOffset1 + scaledLipJawWidth1 + scaledLipDiameter1, originY - frHeight - scaledBase1);
+            g.DrawLine(pForeColor, originX + scaledLipOffset1 + scaledLipJawWidth1 + scaledLipDiameter1, originY - frHeight - scaledBase1, originX + scaledWall1 * 2 + scaledDiameter1 - scaledLipOffset1, originY + scaledLipHeight1 - frHeight - scaledBase1);
+            g.DrawLine(pForeColor, originX + scaledWall1 * 2 + scaledDiameter1 - scaledLipOffset1, originY + scaledLipHeight1 - frHeight - scaledBase1, originX + scaledWall1 * 2 + scaledDiameter1, originY + scaledLipHeight1 - frHeight - scaledBase1);
+            g.DrawLine(pForeColor, originX + scaledWall1 * 2 + scaledDiameter1, originY + scaledLipHeight1 - frHeight - scaledBase1, originX + scaledWall1 * 2 + scaledDiameter1, originY);
+            g.DrawLine(pForeColor, originX + scaledWall1 * 2 + scaledDiameter1, originY, originX, originY);
 
-            g.DrawLine(pForeColorLip, originX + scaledLipOffset1, originY - frHeight - frBase1 + scaledLipHeight1, originX + scaledLipOffset1 + scaledLipJawWidth1 * 2 + scaledLipDiameter1, originY - frHeight - frBase1 + scaledLipHeight1);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset1, originY - frHeight - scaledBase1 + scaledLipHeight1, originX + scaledLipOffset1 + scaledLipJawWidth1 * 2 + scaledLipDiameter1, originY - frHeight - scaledBase1 + scaledLipHeight1);
 
-            g.DrawLine(pForeColor, originX + frWall1, originY - frBase1, originX + frWall1, originY - frHeight - frBase1);
-            g.DrawLine(pForeColor, originX + frWall1 + scaledDiameter1, originY - frHeight - frBase1, originX + frWall1 + scaledDiameter1, originY - frBase1);
-            g.DrawLine(pForeColor, originX + frWall1 + scaledDiameter1, originY - frBase1, originX + frWall1, originY - frBase1);
+            g.DrawLine(pForeColor, originX + scaledWall1, originY - scaledBase1, originX + scaledWall1, originY - frHeight - scaledBase1);
+            g.DrawLine(pForeColor, originX + scaledWall1 + scaledDiameter1, originY - frHeight - scaledBase1, originX + scaledWall1 + scaledDiameter1, originY - scaledBase1);
+            g.DrawLine(pForeColor, originX + scaledWall1 + scaledDiameter1, originY - scaledBase1, originX + scaledWall1, originY - scaledBase1);
 
 
 
-            // The next section starts at the top of the lip, frHeight + frBase1 above the bottom.
-            originY = originY - frHeight - frBase1;
+            // The next section starts at the top of the lip, frHeight + scaledBase1 above the bottom.
+            originY = originY - frHeight - scaledBase1;
         }
 
         private void Draw_Elevation_Riser(System.Drawing.Graphics g)
         {
 
-            // A riser's bottom edge is drawn frameLipHeight below originY, nesting into the joint
+            // A riser's bottom edge is drawn scaledLipHeight below originY, nesting into the joint
             // of the section beneath it.
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX, originY - frHeight + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter, originY + frameLipHeight - frHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX, originY - frHeight + frameLipHeight, originX + frameLipOffset, originY - frHeight + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset, originY - frHeight + frameLipHeight, originX + frameLipOffset + frameLipJawWidth, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth, originY - frHeight, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY - frHeight, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight - frHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight - frHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight - frHeight);
-            g.DrawLine(pForeColorLip, originX + frameLipOffset, originY - frHeight + frameLipHeight, originX + frameLipOffset + frameLipJawWidth * 2 + frameLipDiameter, originY - frHeight + frameLipHeight);
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX + frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth, originY, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
-            g.DrawLine(pForeColorLip, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth * 2 + frameLipDiameter, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall, originY, originX + frWall, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frWall + frameDiameter, originY - frHeight, originX + frWall + frameDiameter, originY);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX, originY - frHeight + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight - frHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX, originY - frHeight + scaledLipHeight, originX + scaledLipOffset, originY - frHeight + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset, originY - frHeight + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth, originY - frHeight, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY - frHeight, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight - frHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset, originY - frHeight + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth * 2 + scaledLipDiameter, originY - frHeight + scaledLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX + scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth, originY, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth * 2 + scaledLipDiameter, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall, originY, originX + scaledWall, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall + scaledDiameter, originY - frHeight, originX + scaledWall + scaledDiameter, originY);
 
 
 
@@ -492,25 +492,25 @@ namespace DRAVOLIX
         private void Draw_Elevation_RDSQ(System.Drawing.Graphics g)
         {
 
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX, originY - frHeight);
-            g.DrawLine(pForeColor, originX, originY - frHeight, originX + frWall * 2 + frameDiameter, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter, originY - frHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX, originY - frHeight);
+            g.DrawLine(pForeColor, originX, originY - frHeight, originX + scaledWall * 2 + scaledDiameter, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter, originY - frHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
 
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX + frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth, originY, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
-            g.DrawLine(pForeColorLip, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth * 2 + frameLipDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX + scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth, originY, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth * 2 + scaledLipDiameter, originY + scaledLipHeight);
 
 
             // These are two pairs of vertical marks, centred on the axis at half-widths of 13.75
             // and 18 drawing units.
-            g.DrawLine(pForeColorLip, originX + frWall + frameDiameter / 2 - 13.75f * frRatio, originY, originX + frWall + frameDiameter / 2 - 13.75f * frRatio, originY - frHeight);
-            g.DrawLine(pForeColorLip, originX + frWall + frameDiameter / 2 + 13.75f * frRatio, originY, originX + frWall + frameDiameter / 2 + 13.75f * frRatio, originY - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledWall + scaledDiameter / 2 - 13.75f * frRatio, originY, originX + scaledWall + scaledDiameter / 2 - 13.75f * frRatio, originY - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledWall + scaledDiameter / 2 + 13.75f * frRatio, originY, originX + scaledWall + scaledDiameter / 2 + 13.75f * frRatio, originY - frHeight);
 
-            g.DrawLine(pForeColorLip, originX + frWall + frameDiameter / 2 - 18 * frRatio, originY, originX + frWall + frameDiameter / 2 - 18 * frRatio, originY - frHeight);
-            g.DrawLine(pForeColorLip, originX + frWall + frameDiameter / 2 + 18 * frRatio, originY, originX + frWall + frameDiameter / 2 + 18 * frRatio, originY - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledWall + scaledDiameter / 2 - 18 * frRatio, originY, originX + scaledWall + scaledDiameter / 2 - 18 * frRatio, originY - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledWall + scaledDiameter / 2 + 18 * frRatio, originY, originX + scaledWall + scaledDiameter / 2 + 18 * frRatio, originY - frHeight);
 
             originY -= frHeight;
 
@@ -520,22 +520,22 @@ namespace DRAVOLIX
         private void Draw_Elevation_Flat_Top(System.Drawing.Graphics g)
         {
 
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX, originY - frHeight);
-            g.DrawLine(pForeColor, originX, originY - frHeight, originX + frWall * 2 + frameDiameter, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter, originY - frHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX, originY - frHeight);
+            g.DrawLine(pForeColor, originX, originY - frHeight, originX + scaledWall * 2 + scaledDiameter, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter, originY - frHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
 
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX + frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth, originY, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
-            g.DrawLine(pForeColorLip, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth * 2 + frameLipDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX + scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth, originY, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth * 2 + scaledLipDiameter, originY + scaledLipHeight);
 
 
 
             // After a flat top, originX moves in by one wall thickness, so any later part lines up
             // with the inside face. frHeight_Flat_Top records the slab's drawn height.
-            originX = originX + frWall;
+            originX = originX + scaledWall;
             originY -= frHeight;
 
             frHeight_Flat_Top = frHeight;
@@ -563,39 +563,39 @@ namespace DRAVOLIX
 
 
             g.DrawLine(pForeColor, originX, originY + scaledLipHeight1, originX, originY - frHeight);
-            g.DrawLine(pForeColor, originX, originY - frHeight, originX + frWall1 - frReducer_Diff - reducerLipJawWidth, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frWall1 - frReducer_Diff - reducerLipJawWidth, originY - frHeight, originX + frWall1 - frReducer_Diff, originY - frHeight - reducerLipHeight);
-            g.DrawLine(pForeColor, originX + frWall1 - frReducer_Diff, originY - frHeight - reducerLipHeight, originX + frWall1 - frReducer_Diff + reducerLipDiameter, originY - frHeight - reducerLipHeight);
-            g.DrawLine(pForeColor, originX + frWall1 - frReducer_Diff, originY - frHeight - reducerLipHeight, originX + frWall1 - frReducer_Diff + reducerLipDiameter, originY - frHeight - reducerLipHeight);
-            g.DrawLine(pForeColor, originX + frWall1 - frReducer_Diff + reducerLipDiameter, originY - frHeight - reducerLipHeight, originX + frWall1 + reducerDiameter + frReducer_Diff + reducerLipJawWidth, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frWall1 + reducerDiameter + frReducer_Diff + reducerLipJawWidth, originY - frHeight, originX + frWall1 * 2 + scaledDiameter1, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frWall1 * 2 + scaledDiameter1, originY - frHeight, originX + frWall1 * 2 + scaledDiameter1, originY + scaledLipHeight1);
-            g.DrawLine(pForeColor, originX + frWall1, originY - frHeight - reducerLipHeight, originX + frWall1, originY);
-            g.DrawLine(pForeColor, originX + frWall1 + reducerDiameter, originY - frHeight - reducerLipHeight, originX + frWall1 + reducerDiameter, originY);
+            g.DrawLine(pForeColor, originX, originY - frHeight, originX + scaledWall1 - frReducer_Diff - reducerLipJawWidth, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall1 - frReducer_Diff - reducerLipJawWidth, originY - frHeight, originX + scaledWall1 - frReducer_Diff, originY - frHeight - reducerLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall1 - frReducer_Diff, originY - frHeight - reducerLipHeight, originX + scaledWall1 - frReducer_Diff + reducerLipDiameter, originY - frHeight - reducerLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall1 - frReducer_Diff, originY - frHeight - reducerLipHeight, originX + scaledWall1 - frReducer_Diff + reducerLipDiameter, originY - frHeight - reducerLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall1 - frReducer_Diff + reducerLipDiameter, originY - frHeight - reducerLipHeight, originX + scaledWall1 + reducerDiameter + frReducer_Diff + reducerLipJawWidth, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall1 + reducerDiameter + frReducer_Diff + reducerLipJawWidth, originY - frHeight, originX + scaledWall1 * 2 + scaledDiameter1, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall1 * 2 + scaledDiameter1, originY - frHeight, originX + scaledWall1 * 2 + scaledDiameter1, originY + scaledLipHeight1);
+            g.DrawLine(pForeColor, originX + scaledWall1, originY - frHeight - reducerLipHeight, originX + scaledWall1, originY);
+            g.DrawLine(pForeColor, originX + scaledWall1 + reducerDiameter, originY - frHeight - reducerLipHeight, originX + scaledWall1 + reducerDiameter, originY);
 
-            g.DrawLine(pForeColorLip, originX + frWall1 - frReducer_Diff - reducerLipJawWidth, originY - frHeight, originX + frWall1 + reducerDiameter + frReducer_Diff + reducerLipJawWidth, originY - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledWall1 - frReducer_Diff - reducerLipJawWidth, originY - frHeight, originX + scaledWall1 + reducerDiameter + frReducer_Diff + reducerLipJawWidth, originY - frHeight);
 
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX + frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth, originY, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
-            g.DrawLine(pForeColorLip, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth * 2 + frameLipDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX + scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth, originY, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth * 2 + scaledLipDiameter, originY + scaledLipHeight);
 
 
             // From here on, sections above use the smaller set's dimensions.
-            frameDiameter = reducerDiameter;
-            frameLipDiameter = reducerLipDiameter;
-            frameLipHeight = reducerLipHeight;
-            frameLipOffset = reducerLipOffset;
-            frWall = reducerWall;
-            frBase = frBase2;
-            frTopTH = reducerTopTH;
-            frameLipJawWidth = reducerLipJawWidth;
+            scaledDiameter = reducerDiameter;
+            scaledLipDiameter = reducerLipDiameter;
+            scaledLipHeight = reducerLipHeight;
+            scaledLipOffset = reducerLipOffset;
+            scaledWall = reducerWall;
+            scaledBase = scaledBase2;
+            scaledTopTH = reducerTopTH;
+            scaledLipJawWidth = reducerLipJawWidth;
 
             // The smaller sections are shifted so their inside face lines up with the lower inside
-            // face: the new originX is the old one plus frWall1 minus the upper wall thickness.
-            originX = originX + frWall1 - reducerWall;
+            // face: the new originX is the old one plus scaledWall1 minus the upper wall thickness.
+            originX = originX + scaledWall1 - reducerWall;
             originY = originY - frHeight - reducerLipHeight;
         }
 
@@ -604,17 +604,17 @@ namespace DRAVOLIX
         private void Draw_Elevation_Cone_Concentric(System.Drawing.Graphics g)
         {
             // The concentric cone outline uses fixed offsets of 8, 50, 16, 42 and 53 drawing
-            // units, not frame dimensions. The shape does not follow the section's diameter.
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX, originY - 3 * frRatio);
+            // units, not scaled section dimensions. The shape does not follow the section's diameter.
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX, originY - 3 * frRatio);
             g.DrawLine(pForeColor, originX, originY - 3 * frRatio, originX + 8 * frRatio, originY - frHeight + 2 * frRatio);
             g.DrawLine(pForeColor, originX + 8 * frRatio, originY - frHeight + 2 * frRatio, originX + 8 * frRatio, originY - frHeight);
             g.DrawLine(pForeColor, originX + 8 * frRatio, originY - frHeight, originX + 50 * frRatio, originY - frHeight);
             g.DrawLine(pForeColor, originX + 50 * frRatio, originY - frHeight, originX + 50 * frRatio, originY - frHeight + 2 * frRatio);
-            g.DrawLine(pForeColor, originX + 50 * frRatio, originY - frHeight + 2 * frRatio, originX + frWall * 2 + frameDiameter, originY - 3 * frRatio);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter, originY - 3 * frRatio, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX + 50 * frRatio, originY - frHeight + 2 * frRatio, originX + scaledWall * 2 + scaledDiameter, originY - 3 * frRatio);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter, originY - 3 * frRatio, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
 
-            g.DrawLine(pForeColor, originX + frWall, originY + frameLipHeight, originX + frWall, originY - 2 * frRatio);
-            g.DrawLine(pForeColor, originX + frWall, originY - 2 * frRatio, originX + 16 * frRatio, originY - frHeight + 2 * frRatio);
+            g.DrawLine(pForeColor, originX + scaledWall, originY + scaledLipHeight, originX + scaledWall, originY - 2 * frRatio);
+            g.DrawLine(pForeColor, originX + scaledWall, originY - 2 * frRatio, originX + 16 * frRatio, originY - frHeight + 2 * frRatio);
             g.DrawLine(pForeColor, originX + 16 * frRatio, originY - frHeight + 2 * frRatio, originX + 16 * frRatio, originY - frHeight);
             g.DrawLine(pForeColor, originX + 16 * frRatio, originY - frHeight + 2 * frRatio, originX + 42 * frRatio, originY - frHeight + 2 * frRatio);
             g.DrawLine(pForeColor, originX + 42 * frRatio, originY - frHeight + 2 * frRatio, originX + 42 * frRatio, originY - frHeight);
@@ -629,18 +629,18 @@ namespace DRAVOLIX
 
         private void Draw_Elevation_Cone_Eccentric(System.Drawing.Graphics g)
         {
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX, originY - frHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX, originY - frHeight);
             
             g.DrawLine(pForeColor, originX, originY - frHeight, originX + 42 * frRatio, originY - frHeight);
             g.DrawLine(pForeColor, originX + 42 * frRatio, originY - frHeight, originX + 42 * frRatio, originY - frHeight + 2 * frRatio);
-            g.DrawLine(pForeColor, originX + 42 * frRatio, originY - frHeight + 2 * frRatio, originX + frWall * 2 + frameDiameter, originY - 3 * frRatio);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter, originY - 3 * frRatio, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX + 42 * frRatio, originY - frHeight + 2 * frRatio, originX + scaledWall * 2 + scaledDiameter, originY - 3 * frRatio);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter, originY - 3 * frRatio, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
 
-            g.DrawLine(pForeColor, originX + frWall, originY, originX + 8 * frRatio, originY - frHeight + 2 * frRatio);
+            g.DrawLine(pForeColor, originX + scaledWall, originY, originX + 8 * frRatio, originY - frHeight + 2 * frRatio);
             g.DrawLine(pForeColor, originX + 8 * frRatio, originY - frHeight + 2 * frRatio, originX + 8 * frRatio, originY - frHeight);
             g.DrawLine(pForeColor, originX + 8 * frRatio, originY - frHeight + 2 * frRatio, originX + 34 * frRatio, originY - frHeight + 2 * frRatio);
             g.DrawLine(pForeColor, originX + 34 * frRatio, originY - frHeight + 2 * frRatio, originX + 34 * frRatio, originY - frHeight);
-            g.DrawLine(pForeColor, originX + 34 * frRatio, originY - frHeight + 2 * frRatio, originX + frWall + frameDiameter, originY);
+            g.DrawLine(pForeColor, originX + 34 * frRatio, originY - frHeight + 2 * frRatio, originX + scaledWall + scaledDiameter, originY);
             
             
             // For the eccentric cone, the opening starts 8 units in.
@@ -651,30 +651,30 @@ namespace DRAVOLIX
 
         private void Draw_Elevation_Safety_Platform(System.Drawing.Graphics g, double xSizeOpening)
         {
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX, originY - frHeight + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter, originY + frameLipHeight - frHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX, originY - frHeight + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight - frHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
 
-            g.DrawLine(pForeColor, originX, originY - frHeight + frameLipHeight, originX + frameLipOffset, originY - frHeight + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset, originY - frHeight + frameLipHeight, originX + frameLipOffset + frameLipJawWidth, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth, originY - frHeight, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY - frHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY - frHeight, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight - frHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight - frHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight - frHeight);
+            g.DrawLine(pForeColor, originX, originY - frHeight + scaledLipHeight, originX + scaledLipOffset, originY - frHeight + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset, originY - frHeight + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth, originY - frHeight, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY - frHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY - frHeight, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight - frHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight - frHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight - frHeight);
 
-            g.DrawLine(pForeColor, originX, originY + frameLipHeight, originX + frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth, originY, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY);
-            g.DrawLine(pForeColor, originX + frameLipOffset + frameLipJawWidth + frameLipDiameter, originY, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight);
-            g.DrawLine(pForeColor, originX + frWall * 2 + frameDiameter - frameLipOffset, originY + frameLipHeight, originX + frWall * 2 + frameDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColor, originX, originY + scaledLipHeight, originX + scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth, originY, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY);
+            g.DrawLine(pForeColor, originX + scaledLipOffset + scaledLipJawWidth + scaledLipDiameter, originY, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight);
+            g.DrawLine(pForeColor, originX + scaledWall * 2 + scaledDiameter - scaledLipOffset, originY + scaledLipHeight, originX + scaledWall * 2 + scaledDiameter, originY + scaledLipHeight);
 
-            g.DrawLine(pForeColorLip, originX + frameLipOffset, originY - frHeight + frameLipHeight, originX + frameLipOffset + frameLipJawWidth * 2 + frameLipDiameter, originY - frHeight + frameLipHeight);
-            g.DrawLine(pForeColorLip, originX + frameLipOffset, originY + frameLipHeight, originX + frameLipOffset + frameLipJawWidth * 2 + frameLipDiameter, originY + frameLipHeight);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset, originY - frHeight + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth * 2 + scaledLipDiameter, originY - frHeight + scaledLipHeight);
+            g.DrawLine(pForeColorLip, originX + scaledLipOffset, originY + scaledLipHeight, originX + scaledLipOffset + scaledLipJawWidth * 2 + scaledLipDiameter, originY + scaledLipHeight);
 
 
         
-            g.DrawLine(pForeColorLip, originX + frWall + frameDiameter, originY, originX + frWall + frameDiameter, originY - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledWall + scaledDiameter, originY, originX + scaledWall + scaledDiameter, originY - frHeight);
             // The opening edge is drawn xSizeOpening units in from the inside face on the right.
             // The platform does not change originX.
-            g.DrawLine(pForeColorLip, originX + frWall + frameDiameter - (float)xSizeOpening * frRatio, originY, originX + frWall + frameDiameter - (float)xSizeOpening * frRatio, originY - frHeight);
+            g.DrawLine(pForeColorLip, originX + scaledWall + scaledDiameter - (float)xSizeOpening * frRatio, originY, originX + scaledWall + scaledDiameter - (float)xSizeOpening * frRatio, originY - frHeight);
 
 
 

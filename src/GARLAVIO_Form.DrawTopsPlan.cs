@@ -8,14 +8,14 @@ namespace DRAVOLIX
     {
         private void Draw_Elevation_Pedestal_Top(Graphics g)
         {
-            // Frame diameters of 120 and 144, in unscaled units, get no pedestal top. The origin
+            // Section diameters of 120 and 144, in unscaled units, get no pedestal top. The origin
             // is then also left unchanged.
-            if (Convert.ToInt16(frameDiameter / frRatio) == 120 | Convert.ToInt16(frameDiameter / frRatio) == 144) return;
+            if (Convert.ToInt16(scaledDiameter / frRatio) == 120 | Convert.ToInt16(scaledDiameter / frRatio) == 144) return;
 
             float h1 = 0f;
             float h2 = 0f;
-            // Any other pipe code leaves both heights at 0, so the outline is drawn flat.
-            switch ((int)pipeDiameterCode)
+            // Any other diameter leaves both heights at 0, so the outline is drawn flat.
+            switch ((int)runDiameter)
             {
                 case 48: h1 = 6f; h2 = 6f; break;
                 case 60: h1 = 8f; h2 = 8f; break;
@@ -30,15 +30,15 @@ namespace DRAVOLIX
             h2 *= frRatio;
 
             g.DrawLine(pForeColor, originX, originY, originX, originY - h1 - h2);
-            g.DrawLine(pForeColor, originX + frWall * 2f + frameDiameter, originY - h1 - h2, originX, originY - h1 - h2);
-            g.DrawLine(pForeColor, originX + frWall * 2f + frameDiameter, originY - h1 - h2, originX + frWall * 2f + frameDiameter, originY);
-            g.DrawLine(pForeColor, originX + frWall * 2f + frameDiameter, originY, originX + frWall * 2f + frameDiameter - 7f * frRatio, originY);
-            g.DrawLine(pForeColor, originX + frWall * 2f + frameDiameter - 7f * frRatio, originY, originX + frWall * 2f + frameDiameter - 9f * frRatio, originY - h2);
-            g.DrawLine(pForeColor, originX + frWall + frameDiameter / 2f + 6f * frRatio, originY - h2, originX + frWall * 2f + frameDiameter - 9f * frRatio, originY - h2);
-            g.DrawLine(pForeColor, originX + frWall + frameDiameter / 2f + 6f * frRatio, originY - h2, originX + frWall + frameDiameter / 2f + 5f * frRatio, originY);
-            g.DrawLine(pForeColor, originX + frWall + frameDiameter / 2f - 5f * frRatio, originY, originX + frWall + frameDiameter / 2f + 5f * frRatio, originY);
-            g.DrawLine(pForeColor, originX + frWall + frameDiameter / 2f - 6f * frRatio, originY - h2, originX + frWall + frameDiameter / 2f - 5f * frRatio, originY);
-            g.DrawLine(pForeColor, originX + frWall + frameDiameter / 2f - 6f * frRatio, originY - h2, originX + 9f * frRatio, originY - h2);
+            g.DrawLine(pForeColor, originX + scaledWall * 2f + scaledDiameter, originY - h1 - h2, originX, originY - h1 - h2);
+            g.DrawLine(pForeColor, originX + scaledWall * 2f + scaledDiameter, originY - h1 - h2, originX + scaledWall * 2f + scaledDiameter, originY);
+            g.DrawLine(pForeColor, originX + scaledWall * 2f + scaledDiameter, originY, originX + scaledWall * 2f + scaledDiameter - 7f * frRatio, originY);
+            g.DrawLine(pForeColor, originX + scaledWall * 2f + scaledDiameter - 7f * frRatio, originY, originX + scaledWall * 2f + scaledDiameter - 9f * frRatio, originY - h2);
+            g.DrawLine(pForeColor, originX + scaledWall + scaledDiameter / 2f + 6f * frRatio, originY - h2, originX + scaledWall * 2f + scaledDiameter - 9f * frRatio, originY - h2);
+            g.DrawLine(pForeColor, originX + scaledWall + scaledDiameter / 2f + 6f * frRatio, originY - h2, originX + scaledWall + scaledDiameter / 2f + 5f * frRatio, originY);
+            g.DrawLine(pForeColor, originX + scaledWall + scaledDiameter / 2f - 5f * frRatio, originY, originX + scaledWall + scaledDiameter / 2f + 5f * frRatio, originY);
+            g.DrawLine(pForeColor, originX + scaledWall + scaledDiameter / 2f - 6f * frRatio, originY - h2, originX + scaledWall + scaledDiameter / 2f - 5f * frRatio, originY);
+            g.DrawLine(pForeColor, originX + scaledWall + scaledDiameter / 2f - 6f * frRatio, originY - h2, originX + 9f * frRatio, originY - h2);
             g.DrawLine(pForeColor, originX + 9f * frRatio, originY - h2, originX + 7f * frRatio, originY);
             g.DrawLine(pForeColor, originX, originY, originX + 7f * frRatio, originY);
 
@@ -56,9 +56,9 @@ namespace DRAVOLIX
                     break;
                 case "Grate & Frame":
                 case "Grate, Frame & Hood":
-                    g.FillRectangle(brForeColorCasting, originX + frameDiameter / 2f - w / 2f, originY - frHeight, w, frHeight);
-                    g.DrawLine(pForeColorLip, originX + frameDiameter / 2f - w / 2f, originY, originX + frameDiameter / 2f - w / 2f, originY + frHeight_Flat_Top);
-                    g.DrawLine(pForeColorLip, originX + frameDiameter / 2f + w / 2f, originY, originX + frameDiameter / 2f + w / 2f, originY + frHeight_Flat_Top);
+                    g.FillRectangle(brForeColorCasting, originX + scaledDiameter / 2f - w / 2f, originY - frHeight, w, frHeight);
+                    g.DrawLine(pForeColorLip, originX + scaledDiameter / 2f - w / 2f, originY, originX + scaledDiameter / 2f - w / 2f, originY + frHeight_Flat_Top);
+                    g.DrawLine(pForeColorLip, originX + scaledDiameter / 2f + w / 2f, originY, originX + scaledDiameter / 2f + w / 2f, originY + frHeight_Flat_Top);
                     return;
                 default:
                     return;

@@ -12,19 +12,19 @@ namespace DRAVOLIX
 {
     public partial class GARLAVIO_Form : Form
     {
-        private double pipeDiameterCode;
+        private double runDiameter;
         private double runLipDiameter;
-        private double referenceLipHeight;
+        private double runLipHeight;
         private double runLipOffset;
         private double runWallThickness;
-        private double rBase;
-        private double rTopTH;
-        private double runLipJointWidth;
+        private double runBase;
+        private double runTopTH;
+        private double runLipJawWidth;
 
         private double diameter1;
         private double lipDiameter1;
         private double lipHeight1;
-        private double LipO1;
+        private double lipOffset1;
         private double wallThickness1;
         private double Base1;
         private double TopTH1;
@@ -57,28 +57,28 @@ namespace DRAVOLIX
         private float scaledLipDiameter1;
         private float scaledLipHeight1;
         private float scaledLipOffset1;
-        private float frWall1;
-        private float frBase1;
-        private float frTopTH1;
+        private float scaledWall1;
+        private float scaledBase1;
+        private float scaledTopTH1;
         private float scaledLipJawWidth1;
 
         private float scaledDiameter2;
         private float scaledLipDiameter2;
         private float scaledLipHeight2;
         private float scaledLipOffset2;
-        private float frWall2;
-        private float frBase2;
-        private float frTopTH2;
+        private float scaledWall2;
+        private float scaledBase2;
+        private float scaledTopTH2;
         private float scaledLipJawWidth2;
 
-        private float frameDiameter;
-        private float frameLipDiameter;
-        private float frameLipHeight;
-        private float frameLipOffset;
-        private float frWall;
-        private float frBase;
-        private float frTopTH;
-        private float frameLipJawWidth;
+        private float scaledDiameter;
+        private float scaledLipDiameter;
+        private float scaledLipHeight;
+        private float scaledLipOffset;
+        private float scaledWall;
+        private float scaledBase;
+        private float scaledTopTH;
+        private float scaledLipJawWidth;
 
         private Label lHole;
         private ComboBox idCombo1;
@@ -332,20 +332,20 @@ namespace DRAVOLIX
                         diameter1 = double.Parse(r["DMH"].ToString());
                         lipDiameter1 = double.Parse(r["LIPD"].ToString());
                         lipHeight1 = double.Parse(r["LIPH"].ToString());
-                        LipO1 = double.Parse(r["LIPO"].ToString());
+                        lipOffset1 = double.Parse(r["LIPO"].ToString());
                         wallThickness1 = double.Parse(r["WT"].ToString());
                         Base1 = double.Parse(r["BASE"].ToString());
                         TopTH1 = double.Parse(r["TOPTH"].ToString());
                         lipJawWidth1 = double.Parse(r["LIPJW"].ToString());
 
-                        pipeDiameterCode = diameter1;
+                        runDiameter = diameter1;
                         runLipDiameter = lipDiameter1;
-                        referenceLipHeight = lipHeight1;
-                        runLipOffset = LipO1;
+                        runLipHeight = lipHeight1;
+                        runLipOffset = lipOffset1;
                         runWallThickness = wallThickness1;
-                        rBase = Base1;
-                        rTopTH = TopTH1;
-                        runLipJointWidth = lipJawWidth1;
+                        runBase = Base1;
+                        runTopTH = TopTH1;
+                        runLipJawWidth = lipJawWidth1;
 
                         break;
                     case 2:
@@ -358,14 +358,14 @@ namespace DRAVOLIX
                         TopTH2 = double.Parse(r["TOPTH"].ToString());
                         lipJawWidth2 = double.Parse(r["LIPJW"].ToString());
 
-                        pipeDiameterCode = diameter2;
+                        runDiameter = diameter2;
                         runLipDiameter = lipDiameter2;
-                        referenceLipHeight = lipHeight2;
+                        runLipHeight = lipHeight2;
                         runLipOffset = lipOffset2;
                         runWallThickness = wallThickness2;
-                        rBase = Base2;
-                        rTopTH = TopTH2;
-                        runLipJointWidth = lipJawWidth2;
+                        runBase = Base2;
+                        runTopTH = TopTH2;
+                        runLipJawWidth = lipJawWidth2;
 
                         break;
                 }

@@ -89,7 +89,7 @@ namespace DRAVOLIX.Tests
             using var f = PrintTests.Assembled("48", "Base 4'");
             Drive.Click(f, "ViewInside");
             using var bmp = Paint(f);
-            float ratio = F(f, "frRatio"), x0 = F(f, "originX"), y0 = F(f, "originY"), d = F(f, "pipeDiameterCode");
+            float ratio = F(f, "frRatio"), x0 = F(f, "originX"), y0 = F(f, "originY"), d = F(f, "runDiameter");
             // Hole 2: 16" at 120 degrees, 30" up; its outline's top is at 30 + 16.
             double x = x0 + d * ratio * Math.PI / 360 * 120;
             Assert.True(White(bmp, x, y0 - 46 * ratio));
