@@ -23,78 +23,78 @@ namespace DRAVOLIX
 			if (SuppressEvents1) return;
 
 			//DECLARE VARIABLES
-			int Dummy = 0;
-			ComboBox oID = (ComboBox) sender;
+			int HOLENUM = 0;
+			ComboBox oPIPETYPE = (ComboBox) sender;
 			// These fresh controls are placeholders. If the sender's Name matches no case, every
-			// edit below goes to controls that are not on the form, and Dummy stays 0, so no other
+			// edit below goes to controls that are not on the form, and HOLENUM stays 0, so no other
 			// row is touched.
-			ComboBox oID2 = new ComboBox();
+			ComboBox oID = new ComboBox();
 			TextBox oDegree = new TextBox();
 			TextBox oElevation = new TextBox();
 			TextBox oHole = new TextBox();
 			TextBox oSHole = new TextBox();
 
 			//SET UP CONTROLS TO USE LATER
-			switch (oID.Name) {
+			switch (oPIPETYPE.Name) {
     case "PIPETYPE1":
-	Dummy = 1;
-	oID2 = idCombo1;
+	HOLENUM = 1;
+	oID = idCombo1;
 	oDegree = DEGREE1;
 	oElevation = ELEVATION1;
 	oHole = HOLESIZE1;
 	oSHole = SHOLESIZE1;
     break;
     case "PIPETYPE2":
-	Dummy = 2;
-	oID2 = idCombo2;
+	HOLENUM = 2;
+	oID = idCombo2;
 	oDegree = DEGREE2;
 	oElevation = ELEVATION2;
 	oHole = HOLESIZE2;
 	oSHole = SHOLESIZE2;
     break;
     case "PIPETYPE3":
-	Dummy = 3;
-	oID2 = idCombo3;
+	HOLENUM = 3;
+	oID = idCombo3;
 	oDegree = DEGREE3;
 	oElevation = ELEVATION3;
 	oHole = HOLESIZE3;
 	oSHole = SHOLESIZE3;
     break;
     case "PIPETYPE4":
-	Dummy = 4;
-	oID2 = idCombo4;
+	HOLENUM = 4;
+	oID = idCombo4;
 	oDegree = DEGREE4;
 	oElevation = ELEVATION4;
 	oHole = HOLESIZE4;
 	oSHole = SHOLESIZE4;
     break;
     case "PIPETYPE5":
-	Dummy = 5;
-	oID2 = idCombo5;
+	HOLENUM = 5;
+	oID = idCombo5;
 	oDegree = DEGREE5;
 	oElevation = ELEVATION5;
 	oHole = HOLESIZE5;
 	oSHole = SHOLESIZE5;
     break;
     case "PIPETYPE6":
-	Dummy = 6;
-	oID2 = idCombo6;
+	HOLENUM = 6;
+	oID = idCombo6;
 	oDegree = DEGREE6;
 	oElevation = ELEVATION6;
 	oHole = HOLESIZE6;
 	oSHole = SHOLESIZE6;
     break;
     case "PIPETYPE7":
-	Dummy = 7;
-	oID2 = idCombo7;
+	HOLENUM = 7;
+	oID = idCombo7;
 	oDegree = DEGREE7;
 	oElevation = ELEVATION7;
 	oHole = HOLESIZE7;
 	oSHole = SHOLESIZE7;
     break;
     case "PIPETYPE8":
-	Dummy = 8;
-	oID2 = idCombo8;
+	HOLENUM = 8;
+	oID = idCombo8;
 	oDegree = DEGREE8;
 	oElevation = ELEVATION8;
 	oHole = HOLESIZE8;
@@ -102,16 +102,16 @@ namespace DRAVOLIX
     break;
 }
 			//CLEAR THE ASSEMBLY ID TO DETERMINE STATE OF THE OTHER CONTROLS
-			oID2.Items.Clear();
+			oID.Items.Clear();
 
 
 
 			//THIS SECTION ADJUSTS THE ASSEMBLY ID AND OTHER CONTROLS BASED ON
 			//WHICH PIECE TYPE THE USER SELECTS
-			switch (oID.Text) {
+			switch (oPIPETYPE.Text) {
 				case "No Hole" : 
 					//DISABLE OTHER CONTROLS THAT ARE NOT NEEDED FOR A COUPLING ASSEMBLY
-					oID2.Visible = false;
+					oID.Visible = false;
 					oDegree.Text = "";
 					oDegree.Visible = false;
 					oElevation.Text = "";
@@ -123,14 +123,14 @@ namespace DRAVOLIX
 
 					//THIS SECTION SUPPRESSES THE FOLLOWING DROP-BOXES (INCLUDING ALL CONTROLS
 					//IN THOSE GROUPS)
-					if (Dummy >= 1 && Dummy <= 8) {
+					if (HOLENUM >= 1 && HOLENUM <= 8) {
 
 
 						// These checks have no else, so they run as a cascade. Picking No Hole on
 						// row n resets the piece type of every row after n and hides rows n
-						// through 8. For example, Dummy = 3 resets PIPETYPE4 to PIPETYPE8 and
+						// through 8. For example, HOLENUM = 3 resets PIPETYPE4 to PIPETYPE8 and
 						// hides the details of rows 3 to 8.
-						if (Dummy <= 1) {
+						if (HOLENUM <= 1) {
 
 							// Setting SelectedIndex raises SelectedIndexChanged only when the
 							// index actually changes. If this handler is wired to that combo, it
@@ -145,7 +145,7 @@ namespace DRAVOLIX
 							HOLESIZE1.Visible = false;
 							SHOLESIZE1.Visible = false;
 						}
-						if (Dummy <= 2) {
+						if (HOLENUM <= 2) {
 
 							PIPETYPE3.SelectedIndex = 0;
 							lblHole3.Visible = false;
@@ -157,7 +157,7 @@ namespace DRAVOLIX
 							HOLESIZE2.Visible = false;
 							SHOLESIZE2.Visible = false;
 						}
-						if (Dummy <= 3) {
+						if (HOLENUM <= 3) {
 
 							PIPETYPE4.SelectedIndex = 0;
 							lblHole4.Visible = false;
@@ -169,7 +169,7 @@ namespace DRAVOLIX
 							HOLESIZE3.Visible = false;
 							SHOLESIZE3.Visible = false;
 						}
-						if (Dummy <= 4) {
+						if (HOLENUM <= 4) {
 
 							PIPETYPE5.SelectedIndex = 0;
 							lblHole5.Visible = false;
@@ -181,7 +181,7 @@ namespace DRAVOLIX
 							HOLESIZE4.Visible = false;
 							SHOLESIZE4.Visible = false;
 						}
-						if (Dummy <= 5) {
+						if (HOLENUM <= 5) {
 
 							PIPETYPE6.SelectedIndex = 0;
 							lblHole6.Visible = false;
@@ -193,7 +193,7 @@ namespace DRAVOLIX
 							HOLESIZE5.Visible = false;
 							SHOLESIZE5.Visible = false;
 						}
-						if (Dummy <= 6) {
+						if (HOLENUM <= 6) {
 
 							PIPETYPE7.SelectedIndex = 0;
 							lblHole7.Visible = false;
@@ -205,7 +205,7 @@ namespace DRAVOLIX
 							HOLESIZE6.Visible = false;
 							SHOLESIZE6.Visible = false;
 						}
-						if (Dummy <= 7) {
+						if (HOLENUM <= 7) {
 
 							PIPETYPE8.SelectedIndex = 0;
 							lblHole8.Visible = false;
@@ -231,7 +231,7 @@ namespace DRAVOLIX
 					// An existing degree or elevation is kept. Only an empty box is filled with 0,
 					// so switching piece types does not wipe what the user typed.
 					if (oDegree.Text == "") oDegree.Text = "0";
-					oID2.Visible = false;
+					oID.Visible = false;
 					if (oElevation.Text == "") oElevation.Text = "0";
 					oHole.Text = "";
 					oSHole.Text = "";
@@ -242,7 +242,7 @@ namespace DRAVOLIX
 					oSHole.Text = "N/A";
 
 					//DISPLAY THE CORRECT CONTROLS ON THE FORM
-					switch (Dummy) {
+					switch (HOLENUM) {
 						case 1 : 
 			
 							idCombo1.Visible = false;
@@ -338,7 +338,7 @@ namespace DRAVOLIX
 
 					//REENABLE THE CONTROLS IF THE PIECE-TYPE FROM WHICH THE USER HAS CHANGED
 					//IS A COUPLING ASSEMBLY
-					oID2.Visible = true;
+					oID.Visible = true;
 					oDegree.Visible = true;
 					// As with Hole Only, a blank degree or elevation becomes 0 and typed values
 					// stay.
@@ -352,14 +352,14 @@ namespace DRAVOLIX
 
 
 					//LOAD PARTS BINS INTO ASSEMBLY ID COMBO BOX
-					foreach (DataRow oRow in dtHOLES.Select("PIPETYPE = '" + oID.Text.Replace("'", "''") + "'", "ID ASC")) {
+					foreach (DataRow oRow in dtHOLES.Select("PIPETYPE = '" + oPIPETYPE.Text.Replace("'", "''") + "'", "ID ASC")) {
 						// Column 1 of dtHOLES supplies the assembly id text shown in the list. The
 						// list was cleared above, so ids from an earlier piece type never remain.
-						oID2.Items.Add(oRow[1].ToString());
+						oID.Items.Add(oRow[1].ToString());
 			}
 
 					//THIS SECTION DISPLAYS THE CORRECT CONTROLS FOR THE USER TO ADJUST
-					switch (Dummy) {
+					switch (HOLENUM) {
 
 						//SHOW ALL CONTROLS AND DROP BOXES FOR THE EXTENT OF THE FORM
 						case 1 : 
@@ -450,7 +450,7 @@ namespace DRAVOLIX
 
 					//ALWAYS GIVE THE FOCUS TO THE ASSEMBLY ID CONTROL WHEN THE USER SWITCHES
 					//BETWEEN A COUPLING ASSEMBLY AND AN OPEN HOLE ON THE RIGHT SIDE OF A COUPLING
-					oID2.Focus();
+					oID.Focus();
 					break;
 			}
 		}
