@@ -100,25 +100,25 @@ namespace DRAVOLIX
             yRise = originY + ProDiameter / 2f;
             ProRadius = ProDiameter / 2f;
 
-            int num1 = 0;
-            float num2 = ProRadius - 6f;
-            float num3 = ProRadius + 6f;
-            float num4 = ProRadius + 10f;
+            int degree = 0;
+            float tickInner = ProRadius - 6f;
+            float tickOuter = ProRadius + 6f;
+            float longTickOuter = ProRadius + 10f;
 
             // A tick is drawn every 5°, straddling the rim by 6 either side. Every 15° the tick is
             // replaced by a longer one that runs from the rim out to 10 beyond it.
-            while (num1 < 360)
+            while (degree < 360)
             {
-                dRun1 = Math.Sin(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(num2);
-                dRise1 = Math.Cos(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(num2);
-                dRun2 = Math.Sin(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(num3);
-                dRise2 = Math.Cos(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(num3);
+                dRun1 = Math.Sin(degree * piValue / 180) * tickInner;
+                dRise1 = Math.Cos(degree * piValue / 180) * tickInner;
+                dRun2 = Math.Sin(degree * piValue / 180) * tickOuter;
+                dRise2 = Math.Cos(degree * piValue / 180) * tickOuter;
                 fRun1 = System.Convert.ToSingle(dRun1);
                 fRun2 = System.Convert.ToSingle(dRun2);
                 fRise1 = System.Convert.ToSingle(dRise1);
                 fRise2 = System.Convert.ToSingle(dRise2);
 
-                switch (System.Convert.ToInt32(num1))
+                switch (degree)
                 {
                     case 0:
                     case 15:
@@ -144,10 +144,10 @@ namespace DRAVOLIX
                     case 315:
                     case 330:
                     case 345:
-                        dRun1 = Math.Sin(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(ProRadius);
-                        dRise1 = Math.Cos(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(ProRadius);
-                        dRun2 = Math.Sin(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(num4);
-                        dRise2 = Math.Cos(System.Convert.ToDouble(num1) * piValue / 180) * System.Convert.ToDouble(num4);
+                        dRun1 = Math.Sin(degree * piValue / 180) * ProRadius;
+                        dRise1 = Math.Cos(degree * piValue / 180) * ProRadius;
+                        dRun2 = Math.Sin(degree * piValue / 180) * longTickOuter;
+                        dRise2 = Math.Cos(degree * piValue / 180) * longTickOuter;
                         fRun1 = System.Convert.ToSingle(dRun1);
                         fRun2 = System.Convert.ToSingle(dRun2);
                         fRise1 = System.Convert.ToSingle(dRise1);
@@ -158,7 +158,7 @@ namespace DRAVOLIX
                         g.DrawLine(pForeColor, xRun + fRun1, yRise + fRise1, xRun + fRun2, yRise + fRise2);
                         break;
                 }
-                num1 += 5;
+                degree += 5;
             }
 
             g.DrawEllipse(pForeColor, originX, originY, ProDiameter, ProDiameter);
@@ -182,50 +182,49 @@ namespace DRAVOLIX
             // Each hole is looked up by position, so HOLENUM must be 1-based and equal to the
             // row's index plus one. A gap or a duplicate picks the wrong row or throws.
             System.Data.DataRow dataRow = dtPIPEROWS.Rows[HOLENUM - 1];
-            double num1 = double.Parse(dataRow["DEGREE"].ToString());
-            double num2 = double.Parse(dataRow["ELEVATION"].ToString());
-            string s = dataRow["HOLESIZE"].ToString();
+            double degree = double.Parse(dataRow["DEGREE"].ToString());
+            string holeSize = dataRow["HOLESIZE"].ToString();
             // Stored angles are mirrored so they run the other way round the plan; with Sin for x,
             // Cos for y and screen y pointing down, 0° points straight down. For example, 90
             // becomes 270, and 0 stays 0 so that it is not turned into 360.
-            if (num1 > 0.0) num1 = 360.0 - num1;
+            if (degree > 0.0) degree = 360.0 - degree;
 
             // Hole lines reach 45 beyond the rim, and the hole label is anchored at the outer end.
             ProRadius2 = ProRadius + 45f;
-            dRun1 = Math.Sin(num1 * piValue / 180) * System.Convert.ToDouble(ProRadius);
-            dRise1 = Math.Cos(num1 * piValue / 180) * System.Convert.ToDouble(ProRadius);
-            dRun2 = Math.Sin(num1 * piValue / 180) * System.Convert.ToDouble(ProRadius2);
-            dRise2 = Math.Cos(num1 * piValue / 180) * System.Convert.ToDouble(ProRadius2);
+            dRun1 = Math.Sin(degree * piValue / 180) * ProRadius;
+            dRise1 = Math.Cos(degree * piValue / 180) * ProRadius;
+            dRun2 = Math.Sin(degree * piValue / 180) * ProRadius2;
+            dRise2 = Math.Cos(degree * piValue / 180) * ProRadius2;
             fRun1 = System.Convert.ToSingle(dRun1);
             fRun2 = System.Convert.ToSingle(dRun2);
             fRise1 = System.Convert.ToSingle(dRise1);
             fRise2 = System.Convert.ToSingle(dRise2);
             g.DrawLine(pForeColor, xRun, yRise, xRun + fRun2, yRise + fRise2);
 
-            dRun2 = Math.Sin(num1 * piValue / 180) * System.Convert.ToDouble(ProRadius2);
-            dRise2 = Math.Cos(num1 * piValue / 180) * System.Convert.ToDouble(ProRadius2);
+            dRun2 = Math.Sin(degree * piValue / 180) * ProRadius2;
+            dRise2 = Math.Cos(degree * piValue / 180) * ProRadius2;
             fRun2 = System.Convert.ToSingle(dRun2) + xRun;
             fRise2 = System.Convert.ToSingle(dRise2) + yRise;
 
-            string s2 = "";
+            string labelSide = "";
             // This test uses the mirrored angle. Only drawn angles from 0 to 90 put the label to
             // the right of the line end. All other angles right-align the label so that it ends at
             // the line end.
-            if (num1 <= 90.0)
+            if (degree <= 90.0)
             {
-                s2 = "90_270";
+                labelSide = "90_270";
             }
 
-            MeasuredString = s;
+            MeasuredString = holeSize;
             MeasureText(g, myFontT(8f));
             LineLength1 = StringWidth;
 
             // Undo the mirroring for the label so it shows the stored angle. For example, a drawn
             // angle of 270 prints as "(n) 90°". A zero angle is left as 0 rather than 360.
-            MeasuredString = "(" + HOLENUM + ") " + (num1 == 0.0 ? (object)0.0 : (object)(360.0 - num1)) + DegreeChar;
+            MeasuredString = "(" + HOLENUM + ") " + (degree == 0.0 ? 0.0 : 360.0 - degree) + DegreeChar;
             MeasureText(g, myFontT(8f));
 
-            if (s2 == "90_270")
+            if (labelSide == "90_270")
             {
                 g.DrawString(MeasuredString, myFontT(8f), brForeColor, fRun2, fRise2 - StringHeight);
             }
@@ -237,31 +236,31 @@ namespace DRAVOLIX
 
         private void Draw_Plan_Degree(Graphics g, double myDegree, string Type)
         {
-            double num1 = 0.0;
-            double num2 = myDegree;
+            double labelRadius = 0.0;
+            double foldedDegree = myDegree;
 
             // These steps fold any angle from 0 to 360 into 0 to 90, measured from the vertical
             // axis. Worked values: 0 gives 0, 90 gives 90, 180 gives 0, and 270 gives 90.
-            if (num2 > 270.0) num2 -= 180.0;
-            if (num2 > 180.0) num2 -= 180.0;
-            if (num2 > 90.0) num2 -= 180.0;
-            if (num2 < 0.0) num2 += Math.Abs(num2) * 2.0;
+            if (foldedDegree > 270.0) foldedDegree -= 180.0;
+            if (foldedDegree > 180.0) foldedDegree -= 180.0;
+            if (foldedDegree > 90.0) foldedDegree -= 180.0;
+            if (foldedDegree < 0.0) foldedDegree += Math.Abs(foldedDegree) * 2.0;
 
             switch (Type)
             {
                 case "C":
-                    num1 = ProRadius - 20f;
+                    labelRadius = ProRadius - 20f;
                     break;
                 case "D":
                     // Labels near 90 and 270 sit up to 4 units further out, since the text is
                     // wider across than it is tall. For example, 270 gives a radius of ProRadius +
                     // 19.
-                    num1 = ProRadius + 15f + num2 / 90.0 * 4.0;
+                    labelRadius = ProRadius + 15f + foldedDegree / 90.0 * 4.0;
                     break;
             }
 
-            dRun1 = System.Convert.ToDouble(xRun) + Math.Sin(System.Convert.ToDouble(myDegree) * piValue / 180) * System.Convert.ToDouble(num1);
-            dRise1 = System.Convert.ToDouble(yRise) + Math.Cos(System.Convert.ToDouble(myDegree) * piValue / 180) * System.Convert.ToDouble(num1);
+            dRun1 = xRun + Math.Sin(myDegree * piValue / 180) * labelRadius;
+            dRise1 = yRise + Math.Cos(myDegree * piValue / 180) * labelRadius;
             fRun1 = System.Convert.ToSingle(dRun1);
             fRise1 = System.Convert.ToSingle(dRise1);
 
@@ -274,9 +273,9 @@ namespace DRAVOLIX
             switch (Type)
             {
                 case "C":
-                    float num3 = 28f;
-                    g.FillEllipse(Brushes.White, fRun1 - num3 / 2f, fRise1 - num3 / 2f, num3, num3);
-                    g.DrawEllipse(pForeColor, fRun1 - num3 / 2f, fRise1 - num3 / 2f, num3, num3);
+                    float circleSize = 28f;
+                    g.FillEllipse(Brushes.White, fRun1 - circleSize / 2f, fRise1 - circleSize / 2f, circleSize, circleSize);
+                    g.DrawEllipse(pForeColor, fRun1 - circleSize / 2f, fRise1 - circleSize / 2f, circleSize, circleSize);
                     g.DrawString(MeasuredString, myFontT(8f), Brushes.Black, fRun1 - StringWidth / 2f, fRise1 - StringHeight / 2f);
                     break;
                 case "D":
