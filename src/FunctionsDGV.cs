@@ -22,10 +22,6 @@ namespace DRAVOLIX
         /// </summary>
         public DataTable getDGV(DataGridView pDGV)
         {
-            Color CornSilk = Color.Cornsilk;
-            Color LightGray = Color.LightGray;
-            Color Black = Color.Black;
-            Font DGV_DefaultFont = new Font(Font_Grid, Font_Size);
 
             DataGridViewCellStyle style2 = new System.Windows.Forms.DataGridViewCellStyle();
             DataGridViewCellStyle style3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -50,10 +46,10 @@ namespace DRAVOLIX
             pDGV.MultiSelect = true;
 
             //=AlternatingRowsDefaultCellStyle=====
-            style2.BackColor = CornSilk;
+            style2.BackColor = Color.Cornsilk;
             style2.ForeColor = Color.Black;
-            style2.SelectionBackColor = LightGray;
-            style2.SelectionForeColor = Black;
+            style2.SelectionBackColor = Color.LightGray;
+            style2.SelectionForeColor = Color.Black;
             pDGV.AlternatingRowsDefaultCellStyle = style2;
 
             //=BackgroundColor=========
@@ -66,8 +62,8 @@ namespace DRAVOLIX
             style3.BackColor = Color.FromArgb(242, 242, 242);
             style3.Font = new Font(Font_Grid, Font_Size);
             style3.ForeColor = Color.Black;
-            style3.SelectionBackColor = LightGray;
-            style3.SelectionForeColor = Black;
+            style3.SelectionBackColor = Color.LightGray;
+            style3.SelectionForeColor = Color.Black;
             // Headers wrap and the header row auto-sizes, so long titles show in full while body
             // cells stay on one line.
             style3.WrapMode = DataGridViewTriState.True;
@@ -80,9 +76,9 @@ namespace DRAVOLIX
             style4.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style4.BackColor = Color.White;
             style4.Font = new Font(Font_Grid, Font_Size);
-            style4.ForeColor = Color.Black; ;
-            style4.SelectionBackColor = LightGray;
-            style4.SelectionForeColor = Black;
+            style4.ForeColor = Color.Black;
+            style4.SelectionBackColor = Color.LightGray;
+            style4.SelectionForeColor = Color.Black;
             style4.WrapMode = DataGridViewTriState.False;
             pDGV.DefaultCellStyle = style4;
 
@@ -96,8 +92,8 @@ namespace DRAVOLIX
             style5.BackColor = Color.FromArgb(242, 242, 242);
             style5.Font = new Font(Font_Grid, Font_Size);
             style5.ForeColor = Color.Black;
-            style5.SelectionBackColor = LightGray;
-            style5.SelectionForeColor = Black;
+            style5.SelectionBackColor = Color.LightGray;
+            style5.SelectionForeColor = Color.Black;
             style5.WrapMode = DataGridViewTriState.True;
             pDGV.RowHeadersDefaultCellStyle = style5;
 
@@ -107,8 +103,8 @@ namespace DRAVOLIX
             //=RowsDefaultCellStyle=======
             style.BackColor = Color.White;
             style.ForeColor = Color.Black;
-            style.SelectionBackColor = LightGray;
-            style.SelectionForeColor = Black;
+            style.SelectionBackColor = Color.LightGray;
+            style.SelectionForeColor = Color.Black;
             pDGV.RowsDefaultCellStyle = style;
 
             pDGV.RowTemplate.DefaultCellStyle.Font = new Font(Font_Grid, Font_Size);

@@ -148,7 +148,7 @@ namespace DRAVOLIX
             (object sender, EventArgs e)
         {
             // Printing always targets the printer named in ChosenPrinter, in portrait orientation.
-            printDocument.PrinterSettings.PrinterName = ChosenPrinter.Text.ToString(); printDocument.DefaultPageSettings.Landscape = false;
+            printDocument.PrinterSettings.PrinterName = ChosenPrinter.Text; printDocument.DefaultPageSettings.Landscape = false;
             // The timestamp keeps each print job's name distinct in the print queue.
             printDocument.DocumentName = "GARLAVIO_"+DateTime.Now.ToString("yyyyMMddHHmmss");
             printDocument.Print();
@@ -166,9 +166,9 @@ namespace DRAVOLIX
         private Font myFontC(float Size) { return new Font("Century Gothic", Size); }
         private Font myFontCB(float Size) { return new Font("Century Gothic", Size, FontStyle.Bold); }
         private Font myFontCU(float Size) { return new Font("Century Gothic", Size, FontStyle.Underline); }
-        private Font myFontCBU(float Size) { FontStyle FSL; FSL = FontStyle.Bold|FontStyle.Underline; return new Font("Century Gothic", Size, FSL); }
+        private Font myFontCBU(float Size) { return new Font("Century Gothic", Size, FontStyle.Bold|FontStyle.Underline); }
         private Font myFontCI(float Size) { return new Font("Century Gothic", Size, FontStyle.Italic); }
-        private Font myFontA(Int32 Size) { return new Font("Arial", (float)Size); }
+        private Font myFontA(Int32 Size) { return new Font("Arial", Size); }
         private Font myFontAB(float Size) { return new Font("Arial", Size, FontStyle.Bold); }
         private Font myFontAU(float Size) { return new Font("Arial", Size, FontStyle.Underline); }
         private void GeneratePrt_Full(Graphics g)
@@ -177,7 +177,7 @@ namespace DRAVOLIX
             DrawMode = DrawType.Printer;
             g.DrawRectangle(new Pen(brBlack), Prt_Left-30, Prt_Top-30, Prt_Width + 30, Prt_Height + 30);
             WebClient webClient = new WebClient(); webClient.DownloadFile("http://www.company.example/images/FMD_fpclogo.gif", "FMD_fpclogo.gif");
-            Image img = Image.FromFile("FMD_fpclogo.gif"); Point pt = new Point(50, 50); g.DrawImage(img, pt); img.Dispose();
+            Image img = Image.FromFile("FMD_fpclogo.gif"); Point pt = new Point((int)Prt_Left, (int)Prt_Top); g.DrawImage(img, pt); img.Dispose();
             float PrtTxtSp =  0; //PrtTxtSp could be used for spacing, direct or skipping
             float PrtTxtSi = (20); //PrtTxtSi could be used for spacing, direct or skipping
             float PrtTxtXa = Prt_Left + 300; float PrtTxtYa = (Prt_Top + 00);
@@ -381,7 +381,7 @@ namespace DRAVOLIX
                 if (C.Text == "None" || C.Text == "") { break; }
                 // Quotes are doubled for the DataTable filter syntax. After a reducer is met, rows
                 // are looked up at diameter 48.
-                foreach (DataRow DR in dtPARTS.Select("P_DESC = '" + C.Text.Replace("'", "''") + "' AND P_DIAMETER = " + (ReducerCounter == false ? myDMH_Choice.ToString() : "48")))
+                foreach (DataRow DR in dtPARTS.Select("P_DESC = '" + C.Text.Replace("'", "''") + "' AND P_DIAMETER = " + (ReducerCounter == false ? myDMH_Choice : "48")))
                 {
                     if (DR["P_PARTTYPE"].ToString() == "RED") { ReducerCounter = true; }
                     // Each part's position type decides which height band (below, reducer or
@@ -658,8 +658,7 @@ namespace DRAVOLIX
         }
         private void MeasureText(Graphics g, Font MeasuredFont)
         {
-            SizeF stringSize = new SizeF(); 
-            stringSize = g.MeasureString(MeasuredString, MeasuredFont);
+            SizeF stringSize = g.MeasureString(MeasuredString, MeasuredFont);
             StringWidth = stringSize.Width; StringHeight = stringSize.Height;
         }
         //END OF MOUSE CLICK

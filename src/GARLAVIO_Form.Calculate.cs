@@ -166,7 +166,7 @@ namespace DRAVOLIX
             {
                 // HOLECOUNT is between 1 and 8 here, so exactly one case builds a row with
                 // HOLECOUNT distance cells after the select and diameter cells.
-                switch (int.Parse(HOLECOUNT.ToString()))
+                switch (HOLECOUNT)
                 {
                     case 1:
                         assemblyGrid.Rows.Add(SelectChar,

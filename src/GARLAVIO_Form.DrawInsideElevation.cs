@@ -186,7 +186,7 @@ namespace DRAVOLIX
                         // the riser's diameter: 2*asin(h/D)*(D/2). For example, h=24 and D=48 give
                         // 2*asin(0.5)*24 ≈ 25.13, so the hole is drawn slightly wider than it is
                         // tall. If HOLESIZE is greater than the diameter, Asin returns NaN.
-                        double myLENGTH = (2 * Math.Asin(Convert.ToDouble(frHOLESIZE) / Convert.ToDouble(frRISER_DMH)) * (Convert.ToDouble(frRISER_DMH) / 2));
+                        double myLENGTH = (2 * Math.Asin((double)frHOLESIZE / frRISER_DMH) * (frRISER_DMH / 2d));
                         float frLENGTH = System.Convert.ToSingle(myLENGTH);
 
 
@@ -393,7 +393,7 @@ namespace DRAVOLIX
             {
                 // frHeight is reused here as the scaled height of the current part only, not a
                 // running total.
-                frHeight = (float)myRatio(((FMD_Part)Parts[i]).P_HEIGHT);
+                frHeight = myRatio(((FMD_Part)Parts[i]).P_HEIGHT);
                 switch (((FMD_Part)Parts[i]).P_PARTTYPE)
                 {
                     case "B":
@@ -411,12 +411,12 @@ namespace DRAVOLIX
                     case "CC":
                         Draw_Elevation_Cone_Concentric(g);
                         if (((FMD_Part)Parts[i]).P_DESC == "ConCone Ring 2.5'")
-                            Draw_Elevation_Casting(g,26, "Ring & Cover", (float)2 * frRatio);
+                            Draw_Elevation_Casting(g,26, "Ring & Cover", 2 * frRatio);
                         break;
                     case "CE":
                         Draw_Elevation_Cone_Eccentric(g);
                         if (((FMD_Part)Parts[i]).P_DESC == "EccCone Ring 3.5'")
-                            Draw_Elevation_Casting(g, 26, "Ring & Cover", (float)2 * frRatio);
+                            Draw_Elevation_Casting(g, 26, "Ring & Cover", 2 * frRatio);
                         break;
                     case "RDSQ":
                         Draw_Elevation_RDSQ(g);
@@ -555,7 +555,7 @@ namespace DRAVOLIX
             float reducerWall = (float)wallThickness2 * frRatio;
             float reducerTopTH = (float)TopTH2 * frRatio;
             float reducerLipJawWidth = (float)lipJawWidth2 * frRatio;
-            float reducerDiameter = (float)diameter2 * frRatio; ;
+            float reducerDiameter = (float)diameter2 * frRatio;
 
             // This is how far the upper lip sticks out past the upper inside diameter on each
             // side.

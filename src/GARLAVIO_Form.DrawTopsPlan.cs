@@ -49,7 +49,7 @@ namespace DRAVOLIX
 
         private void Draw_Elevation_Casting(Graphics g, double xValue, string xPart, double xValueHeight)
         {
-            float w = myRatio((float)xValue);
+            float w = myRatio(xValue);
             switch (xPart)
             {
                 case "Ring & Cover":

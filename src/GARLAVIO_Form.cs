@@ -404,10 +404,7 @@ namespace DRAVOLIX
         private bool SuppressEventsE_MIN = false;
 
         private bool ErrorFound = false;
-        /// <summary>
-        /// A float literal assigned to a double. The value 0 converts without loss.
-        /// </summary>
-        private double ELEVATION_MIN = 0.0f;
+        private double ELEVATION_MIN = 0.0;
 
         private string myDMH_Choice = "";
         private string selectedDmh = "";
