@@ -89,11 +89,11 @@ namespace DRAVOLIX
         }
         //END OF GENERAL DEGREE CALCULATION
         //START OF ASSEMBLE EVENT/PROCEDURE
-        private void dgv1_ASSEMBLE1()
+        private void Reset_Distances()
         {
             // Hides the grid and all stack combos and blanks the drawing panel. The rectangle
             // matches the screen frame that Draw_Layout paints.
-            assemblyGrid.Visible = false;
+            distancesGrid.Visible = false;
             Clear_S(assembleCombo0);
             Clear_S(assembleCombo1);
             Clear_S(assembleCombo2);
@@ -112,34 +112,34 @@ namespace DRAVOLIX
             g.Dispose();
         }
         private void Clear_S(ComboBox S) { S.Items.Clear(); S.Visible = false; }
-        private void dgv1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void distancesGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if(assemblyGrid.Rows.Count > 0)
-                if (assemblyGrid.CurrentCell.ColumnIndex == 0) 
+            if(distancesGrid.Rows.Count > 0)
+                if (distancesGrid.CurrentCell.ColumnIndex == 0) 
                 {
                     // The diameter symbol is stripped so the value can be used as text in the
                     // DataTable filters, for example "48".
-                    myDMH_Choice = assemblyGrid.CurrentRow.Cells[1].Value.ToString().Replace(DiameterChar, "");
-                    selectedDmh = myDMH_Choice; 
+                    myDMH_Choice = distancesGrid.CurrentRow.Cells[1].Value.ToString().Replace(DiameterChar, "");
+                    listDmh = myDMH_Choice; 
                     LOAD_S00();
                     btnPRINT.Enabled = true;
                     // Every row is restriped first so that only the newly chosen row keeps the
                     // highlight.
-                    for (int i=0;i<assemblyGrid.Rows.Count;i++)
+                    for (int i=0;i<distancesGrid.Rows.Count;i++)
                     {
                         if(i%2==0)
                         {
-                        assemblyGrid.Rows[i].Cells[1].Style.BackColor = Color.FromArgb(242, 242, 242); 
-                        assemblyGrid.Rows[i].Cells[1].Style.ForeColor = Color.Black; 
+                        distancesGrid.Rows[i].Cells[1].Style.BackColor = Color.FromArgb(242, 242, 242); 
+                        distancesGrid.Rows[i].Cells[1].Style.ForeColor = Color.Black; 
                         }
                         else
                         { 
-                        assemblyGrid.Rows[i].Cells[1].Style.BackColor = Color.Cornsilk; 
-                        assemblyGrid.Rows[i].Cells[1].Style.ForeColor = Color.Black; 
+                        distancesGrid.Rows[i].Cells[1].Style.BackColor = Color.Cornsilk; 
+                        distancesGrid.Rows[i].Cells[1].Style.ForeColor = Color.Black; 
                         }
                     } 
-                    assemblyGrid.CurrentRow.Cells[1].Style.BackColor = Color.DarkSlateGray; 
-                    assemblyGrid.CurrentRow.Cells[1].Style.ForeColor = Color.White;
+                    distancesGrid.CurrentRow.Cells[1].Style.BackColor = Color.DarkSlateGray; 
+                    distancesGrid.CurrentRow.Cells[1].Style.ForeColor = Color.White;
                 }
         }
         //END OF ASSEMBLE EVENT/PROCEDURE
@@ -281,9 +281,9 @@ namespace DRAVOLIX
             if (myDMH_Choice == "48") { assembleCombo0.SelectedItem = "Base 4'"; }
             else { assembleCombo0.SelectedIndex = assembleCombo0.Items.Count - 1; }
             // Starts the cascade directly so the next combo is filled for the chosen base.
-            LOAD_S99(assembleCombo0, new EventArgs());
+            LOAD_S_NEXT(assembleCombo0, new EventArgs());
         }
-        private void LOAD_S99(object sender, EventArgs e)
+        private void LOAD_S_NEXT(object sender, EventArgs e)
         {
             // The new ComboBox is only a placeholder, used for S07, which has no successor.
             ComboBox C = (ComboBox)sender; ComboBox NEXT_COMBOBOX = new ComboBox();
@@ -318,8 +318,8 @@ namespace DRAVOLIX
                 return;
             }
             // While any combo holds a reducer, later part lists are filtered at diameter 48.
-            if (assembleCombo1.Text.Contains("Reducer")||assembleCombo2.Text.Contains("Reducer")||assembleCombo3.Text.Contains("Reducer")||assembleCombo4.Text.Contains("Reducer")||assembleCombo5.Text.Contains("Reducer")||assembleCombo6.Text.Contains("Reducer")) { selectedDmh = "48"; }
-            else { selectedDmh = myDMH_Choice; }
+            if (assembleCombo1.Text.Contains("Reducer")||assembleCombo2.Text.Contains("Reducer")||assembleCombo3.Text.Contains("Reducer")||assembleCombo4.Text.Contains("Reducer")||assembleCombo5.Text.Contains("Reducer")||assembleCombo6.Text.Contains("Reducer")) { listDmh = "48"; }
+            else { listDmh = myDMH_Choice; }
             // This is not part of the else-if chain, so a base always gets the full list for the
             // next combo.
             if (C.Text.Contains("Base")) { LOAD_S(NEXT_COMBOBOX); }
@@ -354,9 +354,9 @@ namespace DRAVOLIX
         }
         private void LOAD_S_P_PARTTYPE(ComboBox S, string strP_PARTTYPE)
         {
-            // Filtering uses selectedDmh, not myDMH_Choice, so the switch to 48 after a reducer
+            // Filtering uses listDmh, not myDMH_Choice, so the switch to 48 after a reducer
             // applies here.
-            foreach (DataRow DR in dtPARTS.Select("P_DIAMETER = '" + selectedDmh + "' AND P_PARTTYPE = '" + strP_PARTTYPE + "'", "P_HEIGHT ASC"))
+            foreach (DataRow DR in dtPARTS.Select("P_DIAMETER = '" + listDmh + "' AND P_PARTTYPE = '" + strP_PARTTYPE + "'", "P_HEIGHT ASC"))
                 { S.Items.Add(DR[0].ToString()); }
         }
         //END OF COMBOBOX-RELATED LOAD_S-MODULES
@@ -364,7 +364,7 @@ namespace DRAVOLIX
         {
             // Parts is rebuilt from the combos in stack order, stopping at the first combo that is
             // None or empty.
-            Parts.Clear(); ComboBox C = new ComboBox(); bool ReducerCounter = false;
+            Parts.Clear(); ComboBox C = new ComboBox(); bool ReducerUsed = false;
             for (int n = 1; n <= 8; n++)
             {
                 switch (n)
@@ -381,12 +381,12 @@ namespace DRAVOLIX
                 if (C.Text == "None" || C.Text == "") { break; }
                 // Quotes are doubled for the DataTable filter syntax. After a reducer is met, rows
                 // are looked up at diameter 48.
-                foreach (DataRow DR in dtPARTS.Select("P_DESC = '" + C.Text.Replace("'", "''") + "' AND P_DIAMETER = " + (ReducerCounter == false ? myDMH_Choice : "48")))
+                foreach (DataRow DR in dtPARTS.Select("P_DESC = '" + C.Text.Replace("'", "''") + "' AND P_DIAMETER = " + (ReducerUsed == false ? myDMH_Choice : "48")))
                 {
-                    if (DR["P_PARTTYPE"].ToString() == "RED") { ReducerCounter = true; }
+                    if (DR["P_PARTTYPE"].ToString() == "RED") { ReducerUsed = true; }
                     // Each part's position type decides which height band (below, reducer or
                     // above) it adds to in Determine_Hole_Position.
-                    Parts.Add(new FMD_Part(DR["P_DESC"].ToString(), double.Parse(DR["P_DIAMETER"].ToString()), DR["P_PARTTYPE"].ToString(), double.Parse(DR["P_HEIGHT"].ToString()), Position_Type_GET(DR["P_PARTTYPE"].ToString(), ReducerCounter)));
+                    Parts.Add(new FMD_Part(DR["P_DESC"].ToString(), double.Parse(DR["P_DIAMETER"].ToString()), DR["P_PARTTYPE"].ToString(), double.Parse(DR["P_HEIGHT"].ToString()), Position_Type_GET(DR["P_PARTTYPE"].ToString(), ReducerUsed)));
                 }
             }
             // Redraws whichever view is active so it reflects the new stack.
@@ -517,7 +517,7 @@ namespace DRAVOLIX
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
             Reducer_Exists=false;
             // Only an exact "Reducer" entry counts here, unlike the Contains test used in
-            // LOAD_S99.
+            // LOAD_S_NEXT.
             if (assembleCombo1.Text == "Reducer" || assembleCombo2.Text == "Reducer" || assembleCombo3.Text == "Reducer" || assembleCombo4.Text == "Reducer" || assembleCombo5.Text == "Reducer" || assembleCombo6.Text == "Reducer" || assembleCombo7.Text == "Reducer") { Reducer_Exists = true; }
             switch (DrawMode)
             {

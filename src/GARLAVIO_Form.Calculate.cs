@@ -134,30 +134,30 @@ namespace DRAVOLIX
             // exit when hole 1 is "No Hole" prevents that case.
             double HOLESIZE_MAX = Double.Parse(dtPIPEROWS.Compute("MAX(HOLESIZE)", "PIPETYPE <> 'No Hole'").ToString());
             
-            assemblyGrid.Columns.Clear();
+            distancesGrid.Columns.Clear();
             
             // MAX(HOLENUM) equals the hole count only because the rows were renumbered 1..N in
             // sorted order above.
             int HOLECOUNT = (int) Double.Parse(dtPIPEROWS.Compute("MAX(HOLENUM)", "PIPETYPE <> 'No Hole'").ToString());
 
-            assemblyGrid.Columns.Add(new DataGridViewButtonColumn());
-            assemblyGrid.Columns[0].HeaderText = "";
+            distancesGrid.Columns.Add(new DataGridViewButtonColumn());
+            distancesGrid.Columns[0].HeaderText = "";
 
-            assemblyGrid.Columns.Add(new DataGridViewTextBoxColumn());
-            assemblyGrid.Columns[1].HeaderText = DiameterChar + "ID";
+            distancesGrid.Columns.Add(new DataGridViewTextBoxColumn());
+            distancesGrid.Columns[1].HeaderText = DiameterChar + "ID";
 
-            new FunctionsDGV().getDGV(assemblyGrid);
+            new FunctionsDGV().getDGV(distancesGrid);
 
             // One column is added per gap, headed "1 to 2" up to "N to N+1". The last one is then
             // replaced so the final gap reads "N to 1". With three holes the headers are "1 to 2",
             // "2 to 3", "3 to 1".
             for (int i = 0; i <= HOLECOUNT - 1; ++i)
             {
-                assemblyGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString() + " to " + (i + 2).ToString());
+                distancesGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString() + " to " + (i + 2).ToString());
             }
 
-            assemblyGrid.Columns.RemoveAt(assemblyGrid.Columns.Count - 1);
-            assemblyGrid.Columns.Add(HOLECOUNT.ToString(), HOLECOUNT.ToString() + " to 1");
+            distancesGrid.Columns.RemoveAt(distancesGrid.Columns.Count - 1);
+            distancesGrid.Columns.Add(HOLECOUNT.ToString(), HOLECOUNT.ToString() + " to 1");
             
             // Only manhole sizes whose largest allowed hole is at least the biggest entered hole
             // are listed, smallest diameter first. The filter is built by string concatenation of
@@ -169,25 +169,25 @@ namespace DRAVOLIX
                 switch (HOLECOUNT)
                 {
                     case 1:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE1.Text) + 360, double.Parse(ELEVATION1.Text), double.Parse(ELEVATION1.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE1.Text)));
                         break;
                     case 2:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE2.Text), double.Parse(ELEVATION1.Text), double.Parse(ELEVATION2.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE2.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE2.Text), double.Parse(DEGREE1.Text) + 360, double.Parse(ELEVATION2.Text), double.Parse(ELEVATION1.Text), double.Parse(HOLESIZE2.Text), double.Parse(HOLESIZE1.Text)));
                         break;
                     case 3:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE2.Text), double.Parse(ELEVATION1.Text), double.Parse(ELEVATION2.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE2.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE2.Text), double.Parse(DEGREE3.Text), double.Parse(ELEVATION2.Text), double.Parse(ELEVATION3.Text), double.Parse(HOLESIZE2.Text), double.Parse(HOLESIZE3.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE3.Text), double.Parse(DEGREE1.Text) + 360, double.Parse(ELEVATION3.Text), double.Parse(ELEVATION1.Text), double.Parse(HOLESIZE3.Text), double.Parse(HOLESIZE1.Text)));
                         break;
                     case 4:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE2.Text), double.Parse(ELEVATION1.Text), double.Parse(ELEVATION2.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE2.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE2.Text), double.Parse(DEGREE3.Text), double.Parse(ELEVATION2.Text), double.Parse(ELEVATION3.Text), double.Parse(HOLESIZE2.Text), double.Parse(HOLESIZE3.Text)),
@@ -195,7 +195,7 @@ namespace DRAVOLIX
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE4.Text), double.Parse(DEGREE1.Text) + 360, double.Parse(ELEVATION4.Text), double.Parse(ELEVATION1.Text), double.Parse(HOLESIZE4.Text), double.Parse(HOLESIZE1.Text)));
                         break;
                     case 5:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE2.Text), double.Parse(ELEVATION1.Text), double.Parse(ELEVATION2.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE2.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE2.Text), double.Parse(DEGREE3.Text), double.Parse(ELEVATION2.Text), double.Parse(ELEVATION3.Text), double.Parse(HOLESIZE2.Text), double.Parse(HOLESIZE3.Text)),
@@ -204,7 +204,7 @@ namespace DRAVOLIX
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE5.Text), double.Parse(DEGREE1.Text) + 360, double.Parse(ELEVATION5.Text), double.Parse(ELEVATION1.Text), double.Parse(HOLESIZE5.Text), double.Parse(HOLESIZE1.Text)));
                         break;
                     case 6:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE2.Text), double.Parse(ELEVATION1.Text), double.Parse(ELEVATION2.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE2.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE2.Text), double.Parse(DEGREE3.Text), double.Parse(ELEVATION2.Text), double.Parse(ELEVATION3.Text), double.Parse(HOLESIZE2.Text), double.Parse(HOLESIZE3.Text)),
@@ -214,7 +214,7 @@ namespace DRAVOLIX
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE6.Text), double.Parse(DEGREE1.Text) + 360, double.Parse(ELEVATION6.Text), double.Parse(ELEVATION1.Text), double.Parse(HOLESIZE6.Text), double.Parse(HOLESIZE1.Text)));
                         break;
                     case 7:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE2.Text), double.Parse(ELEVATION1.Text), double.Parse(ELEVATION2.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE2.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE2.Text), double.Parse(DEGREE3.Text), double.Parse(ELEVATION2.Text), double.Parse(ELEVATION3.Text), double.Parse(HOLESIZE2.Text), double.Parse(HOLESIZE3.Text)),
@@ -225,7 +225,7 @@ namespace DRAVOLIX
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE7.Text), double.Parse(DEGREE1.Text) + 360, double.Parse(ELEVATION7.Text), double.Parse(ELEVATION1.Text), double.Parse(HOLESIZE7.Text), double.Parse(HOLESIZE1.Text)));
                         break;
                     case 8:
-                        assemblyGrid.Rows.Add(SelectChar,
+                        distancesGrid.Rows.Add(SelectChar,
                                       DiameterChar + ROW[0].ToString(),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE1.Text), double.Parse(DEGREE2.Text), double.Parse(ELEVATION1.Text), double.Parse(ELEVATION2.Text), double.Parse(HOLESIZE1.Text), double.Parse(HOLESIZE2.Text)),
                                       CalculateCutLength(double.Parse(ROW["DMH"].ToString()), double.Parse(DEGREE2.Text), double.Parse(DEGREE3.Text), double.Parse(ELEVATION2.Text), double.Parse(ELEVATION3.Text), double.Parse(HOLESIZE2.Text), double.Parse(HOLESIZE3.Text)),
@@ -239,34 +239,34 @@ namespace DRAVOLIX
                 }
             }
 
-            for (int i = 0; i < assemblyGrid.Columns.Count; i++)
+            for (int i = 0; i < distancesGrid.Columns.Count; i++)
             {
-                assemblyGrid.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                distancesGrid.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
-                assemblyGrid.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+                distancesGrid.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
 
-                assemblyGrid.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                distancesGrid.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-                for (int j = 0; j < assemblyGrid.Rows.Count; j++)
+                for (int j = 0; j < distancesGrid.Rows.Count; j++)
                 {
                     // The select column and the diameter column are recognised by the marker
                     // characters in their text, so they are never shaded.
-                    if (assemblyGrid.Rows[j].Cells[i].Value.ToString().Contains(DiameterChar) == false && assemblyGrid.Rows[j].Cells[i].Value.ToString().Contains(SelectChar) == false)
+                    if (distancesGrid.Rows[j].Cells[i].Value.ToString().Contains(DiameterChar) == false && distancesGrid.Rows[j].Cells[i].Value.ToString().Contains(SelectChar) == false)
                     {
                         try
                         {
                             // A wall distance under 6 is shaded. A cell whose value cannot be
                             // parsed as a number is shaded as well.
-                            if (double.Parse(assemblyGrid.Rows[j].Cells[i].Value.ToString()) < 6)
+                            if (double.Parse(distancesGrid.Rows[j].Cells[i].Value.ToString()) < 6)
                             {
-                                assemblyGrid.Rows[j].Cells[i].Style.BackColor = Color.DimGray;
-                                assemblyGrid.Rows[j].Cells[i].Style.ForeColor = Color.White;
+                                distancesGrid.Rows[j].Cells[i].Style.BackColor = Color.DimGray;
+                                distancesGrid.Rows[j].Cells[i].Style.ForeColor = Color.White;
                             }
                         }
                         catch
                         {
-                            assemblyGrid.Rows[j].Cells[i].Style.BackColor = Color.DimGray;
-                            assemblyGrid.Rows[j].Cells[i].Style.ForeColor = Color.White;
+                            distancesGrid.Rows[j].Cells[i].Style.BackColor = Color.DimGray;
+                            distancesGrid.Rows[j].Cells[i].Style.ForeColor = Color.White;
                         }
                     }
 
@@ -274,15 +274,15 @@ namespace DRAVOLIX
                     // whatever the checks above did.
                     if (i == 0)
                     {
-                        assemblyGrid.Rows[j].Cells[i].Style.BackColor = Color.White;
-                        assemblyGrid.Rows[j].Cells[i].Style.ForeColor = Color.Black;
+                        distancesGrid.Rows[j].Cells[i].Style.BackColor = Color.White;
+                        distancesGrid.Rows[j].Cells[i].Style.ForeColor = Color.Black;
                     }
                 }
             }
 
             GlobalSettings.oval.Clear();
             
-            assemblyGrid.Visible = true;
+            distancesGrid.Visible = true;
 
             // Every exit, including the early ones, clears both suppression flags so later input
             // events run normally.
@@ -437,7 +437,7 @@ namespace DRAVOLIX
         void OnInputGotFocus(object sender, EventArgs e)
         {
             // This runs before the highlight change, on both gaining and losing focus.
-            dgv1_ASSEMBLE0(sender);
+            Reset_Distances_On_Input(sender);
 
             if (sender is TextBox)
             {
@@ -454,7 +454,7 @@ namespace DRAVOLIX
 
         void OnInputLostFocus(object sender, EventArgs e)
         {
-            dgv1_ASSEMBLE0(sender);
+            Reset_Distances_On_Input(sender);
 
             if (sender is TextBox)
             {
@@ -470,13 +470,13 @@ namespace DRAVOLIX
 
         /// <summary>
         /// Focus moving in any field other than the customer, job and structure fields and the
-        /// assemble combos triggers dgv1_ASSEMBLE1.
+        /// assemble combos triggers Reset_Distances.
         /// </summary>
-        void dgv1_ASSEMBLE0(object sender)
+        void Reset_Distances_On_Input(object sender)
         {
             if (sender != CUSTOMER && sender != JOB && sender != STRUCTURE && sender != assembleCombo0 && sender != assembleCombo1 && sender != assembleCombo2 && sender != assembleCombo3 && sender != assembleCombo4 && sender != assembleCombo5 && sender != assembleCombo6 && sender != assembleCombo7)
             {
-                dgv1_ASSEMBLE1();
+                Reset_Distances();
             }
         }
 

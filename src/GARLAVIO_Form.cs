@@ -143,7 +143,7 @@ namespace DRAVOLIX
         private TextBox HOLESIZE2;
         private GroupBox gbHOLE_CONFIGURATION;
         private GroupBox gbDISTANCES;
-        private DataGridView assemblyGrid;
+        private DataGridView distancesGrid;
         private GroupBox gbASSEMBLE;
         private ComboBox assembleCombo0;
         private ComboBox assembleCombo1;
@@ -168,7 +168,7 @@ namespace DRAVOLIX
         private GroupBox gbElevation;
         private RadioButton rbFeet;
         private RadioButton rbInches;
-        private PictureBox drawingBox;
+        private PictureBox logoBox;
         private LinkLabel companyLink;
         private Label MouseDistance;
         private ComboBox ChosenPrinter;
@@ -213,7 +213,7 @@ namespace DRAVOLIX
 
             this.Font = GlobalSettings.Font_Screen;
 
-            dgv1_ASSEMBLE1();
+            Reset_Distances();
             // Setting rbInches.Checked raises CheckedChanged. The flag is raised first so that
             // handler does nothing while the form is still being built.
             SuppressEventsE_MIN = true;
@@ -245,7 +245,7 @@ namespace DRAVOLIX
             dtDMH_POPULATE();
             dtCOREBITS_POPULATE();
 
-            // These mouse handlers are attached to the form itself, not to drawingBox.
+            // These mouse handlers are attached to the form itself, not to logoBox.
             this.MouseDown += new MouseEventHandler(MouseDownXY);
             this.MouseUp += new MouseEventHandler(MouseUpXY);
             this.MouseMove += new MouseEventHandler(MouseMoveXY);
@@ -258,7 +258,7 @@ namespace DRAVOLIX
 
         }
 
-        void llfpc_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        void companyLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.precast-sizer.example/Default.aspx");
         }
@@ -407,7 +407,7 @@ namespace DRAVOLIX
         private double ELEVATION_MIN = 0.0;
 
         private string myDMH_Choice = "";
-        private string selectedDmh = "";
+        private string listDmh = "";
 
         /// <summary>
         /// This PrintDocument is the one wired to Prt_PrintPage. The one created in the constructor

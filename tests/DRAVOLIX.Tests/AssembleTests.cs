@@ -81,7 +81,7 @@ namespace DRAVOLIX.Tests
         public void LeavingAHoleInputHidesTheGridAndEmptiesTheAssembleBoxesButLeavingTheNamesDoesNot()
         {
             using var f = PrintTests.Assembled("48", "Base 4'", "Riser 2'");
-            var grid = Drive.Get<DataGridView>(f, "assemblyGrid");
+            var grid = Drive.Get<DataGridView>(f, "distancesGrid");
             foreach (var name in new[] { "CUSTOMER", "JOB", "STRUCTURE" })
                 Drive.Call(f, "OnInputLostFocus", Drive.Get<TextBox>(f, name), EventArgs.Empty);
             Assert.True(grid.Visible);

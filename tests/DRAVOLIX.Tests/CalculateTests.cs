@@ -16,7 +16,7 @@ namespace DRAVOLIX.Tests
             Drive.Hole(f, 3, "PVC", "12", "180", "0");
             Drive.Click(f, "btnCALCULATE");
 
-            var grid = Drive.Get<DataGridView>(f, "assemblyGrid");
+            var grid = Drive.Get<DataGridView>(f, "distancesGrid");
             Assert.True(grid.Visible);
             Assert.Equal(new[] { "1 to 2", "2 to 3", "3 to 1" }, grid.Columns.Cast<DataGridViewColumn>().Skip(2).Select(c => c.HeaderText));
             Assert.Equal(new[] { "Ø48", "Ø60", "Ø72", "Ø84", "Ø96", "Ø120", "Ø144" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
@@ -38,7 +38,7 @@ namespace DRAVOLIX.Tests
             // Both suggested sizes, 72 and 34, have no core bit; each row is held to its own.
             Drive.Hole(f, 2, "RCP", "24", "90", "30");
             Assert.Empty(Drive.Answering(() => Drive.Click(f, "btnCALCULATE")));
-            var grid = Drive.Get<DataGridView>(f, "assemblyGrid");
+            var grid = Drive.Get<DataGridView>(f, "distancesGrid");
             Assert.Equal(new[] { "Ø84", "Ø96", "Ø120", "Ø144" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
         }
 
@@ -54,7 +54,7 @@ namespace DRAVOLIX.Tests
         {
             using var f = Drive.NewForm();
             Assert.Empty(Drive.Answering(() => Drive.Click(f, "btnCALCULATE")));
-            Assert.False(Drive.Get<DataGridView>(f, "assemblyGrid").Visible);
+            Assert.False(Drive.Get<DataGridView>(f, "distancesGrid").Visible);
             Assert.Equal(0, Drive.Get<System.Data.DataTable>(f, "dtPIPEROWS").Rows.Count);
         }
 
@@ -72,7 +72,7 @@ namespace DRAVOLIX.Tests
             if (row == 2) Drive.Hole(f, 2, "PVC", id, degree, elevation, holeSize);
 
             Assert.Contains(message, Drive.Answering(() => Drive.Click(f, "btnCALCULATE")).Single());
-            Assert.False(Drive.Get<DataGridView>(f, "assemblyGrid").Visible);
+            Assert.False(Drive.Get<DataGridView>(f, "distancesGrid").Visible);
             Assert.Equal("RCP", Drive.Get<ComboBox>(f, "PIPETYPE1").Text);
             Assert.Equal("200", Drive.Get<TextBox>(f, "DEGREE1").Text);
             if (row == 2) Assert.Equal(degree, Drive.Get<TextBox>(f, "DEGREE2").Text);

@@ -65,10 +65,10 @@ namespace DRAVOLIX.Tests
         public static void Choose(GARLAVIO_Form f, string diameter, params string[] stack)
         {
             Click(f, "btnCALCULATE");
-            var grid = Get<DataGridView>(f, "assemblyGrid");
+            var grid = Get<DataGridView>(f, "distancesGrid");
             var row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "Ø" + diameter);
             grid.CurrentCell = row.Cells[0];
-            Call(f, "dgv1_CellContentClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+            Call(f, "distancesGrid_CellContentClick", grid, new DataGridViewCellEventArgs(0, row.Index));
             for (int i = 0; i < stack.Length; i++)
                 Get<ComboBox>(f, "assembleCombo" + i).SelectedItem = stack[i];
         }

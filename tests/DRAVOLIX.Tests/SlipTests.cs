@@ -27,7 +27,7 @@ namespace DRAVOLIX.Tests
             Assert.False(Drive.Get<TextBox>(f, "SHOLESIZE2").Visible);
             Assert.Equal("16", Drive.Get<TextBox>(f, "HOLESIZE2").Text);
 
-            var grid = Drive.Get<DataGridView>(f, "assemblyGrid");
+            var grid = Drive.Get<DataGridView>(f, "distancesGrid");
             grid.Focus();
             Assert.True(grid.Visible);
             Assert.Empty(Drive.Answering(() => Drive.Click(f, "btnCALCULATE")));
