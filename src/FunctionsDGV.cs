@@ -22,7 +22,6 @@ namespace DRAVOLIX
         /// </summary>
         public DataTable getDGV(DataGridView pDGV)
         {
-
             DataGridViewCellStyle style2 = new System.Windows.Forms.DataGridViewCellStyle();
             DataGridViewCellStyle style3 = new System.Windows.Forms.DataGridViewCellStyle();
             DataGridViewCellStyle style4 = new System.Windows.Forms.DataGridViewCellStyle(); 

@@ -8,9 +8,6 @@ namespace DRAVOLIX
         //Main Information Needed
         public static DataTable dtFMD_PARTS = new DataTable();
         private enum DrawType {Screen, Printer }
-        /// <summary>
-        /// The int base lets members cast to 0, 1 and 2 in declared order.
-        /// </summary>
-        private enum IE_Panel : int { INSIDE, ELEVATION, TOP }
+        private enum IE_Panel { INSIDE, ELEVATION, TOP }
 	}
 }
